@@ -1,0 +1,43 @@
+using System;
+using System.Windows.Forms;
+
+namespace Access_ID_L2_Setup_Tool
+{
+    public partial class FormEscreverCartaoREAD : Form
+    {
+        /// <summary>
+        /// Result flag for the caller to read after the dialog closes. It is true only when Ok
+        /// closed the form.
+        /// </summary>
+        public bool verifica = false;
+
+        public FormEscreverCartaoREAD()
+        {
+            InitializeComponent();
+        }
+
+        private void buttonOk_Click(object sender, EventArgs e)
+        {
+            verifica = true;
+            this.Close();
+        }
+
+        private void buttonCancel_Click(object sender, EventArgs e)
+        {
+            verifica = false;
+            this.Close();
+        }
+
+        private void numericUpDownNumCartao_ValueChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void FormEscreverCartaoREAD_Load(object sender, EventArgs e)
+        {
+            // Reset on every load so a reused instance doesn't report an earlier Ok. Closing with
+            // the window button leaves it false.
+            verifica = false;
+        }
+    }
+}
