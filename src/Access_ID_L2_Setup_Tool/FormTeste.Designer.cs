@@ -142,8 +142,8 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonReqIdent_Click(object sender, EventArgs e)
         {
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Answer;
-            command.Cmd = (byte)Leaf232.cmd_type.F_IDENTIFY;
+            command.Msg_type = (byte)Leaf232.msgType.WRITE;
+            command.Cmd = (byte)Leaf232.cmdList.ReqIdentificacao;
             command.Data_len = (byte)0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
@@ -158,8 +158,8 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonLerTimeout_Click(object sender, EventArgs e)
         {
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Request;
-            command.Cmd = (byte)Leaf232.cmd_type.F_IDENT_TIMEOUT;
+            command.Msg_type = (byte)Leaf232.msgType.READ;
+            command.Cmd = (byte)Leaf232.cmdList.ConfTimeoutIdent;
             command.Data_len = (byte)0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
@@ -174,8 +174,8 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonStatusLogout_Click(object sender, EventArgs e)
         {
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Request;
-            command.Cmd = (byte)Leaf232.cmd_type.F_LOGOUT_DRIVER;
+            command.Msg_type = (byte)Leaf232.msgType.READ;
+            command.Cmd = (byte)Leaf232.cmdList.ConfLogout;
             command.Data_len = (byte)0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
@@ -190,8 +190,8 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonReqStatusBuzzer_Click(object sender, EventArgs e)
         {
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Request;
-            command.Cmd = (byte)Leaf232.cmd_type.F_BUZZER;
+            command.Msg_type = (byte)Leaf232.msgType.READ;
+            command.Cmd = (byte)Leaf232.cmdList.ConfBuzzer;
             command.Data_len = (byte)0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
@@ -208,8 +208,8 @@ namespace Access_ID_L2_Setup_Tool
         {
 
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Request;
-            command.Cmd = (byte)Leaf232.cmd_type.F_NUMERO_DE_CARTOES;
+            command.Msg_type = (byte)Leaf232.msgType.READ;
+            command.Cmd = (byte)Leaf232.cmdList.ConfCaracteresCartao;
             command.Data_len = (byte)0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
@@ -226,8 +226,8 @@ namespace Access_ID_L2_Setup_Tool
         {
 
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Request;
-            command.Cmd = (byte)Leaf232.cmd_type.F_LISTA_CARTAO;
+            command.Msg_type = (byte)Leaf232.msgType.READ;
+            command.Cmd = (byte)Leaf232.cmdList.ConfListaCartao;
             command.Data_len = (byte)0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
@@ -246,8 +246,8 @@ namespace Access_ID_L2_Setup_Tool
             formEscreverCartaoREAD.ShowDialog();
 
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Request;
-            command.Cmd = (byte)Leaf232.cmd_type.F_CARTAO;
+            command.Msg_type = (byte)Leaf232.msgType.READ;
+            command.Cmd = (byte)Leaf232.cmdList.EscreverCartao;
             command.Data_len = (byte)4;
             uint number = (uint)(ulong)formEscreverCartaoREAD.numericUpDownNumCartao.Value;
 
@@ -271,8 +271,8 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonReqListadeCartao_Click(object sender, EventArgs e)
         {
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Request;
-            command.Cmd = (byte)Leaf232.cmd_type.F_LISTA_DE_CARTAO;
+            command.Msg_type = (byte)Leaf232.msgType.READ;
+            command.Cmd = (byte)Leaf232.cmdList.ListaCartao;
             command.Data_len = (byte)0;
             Byte[] buffer = leaf232.Format_Message(command);
             this.Invoke(new Delegate_MsgLOG(MsgLOG), new object[] { "Requisitar Lista de Cartões", "COMANDO", "TX" });
@@ -288,8 +288,8 @@ namespace Access_ID_L2_Setup_Tool
             while (cont_leitura)
             {
                 cont_leitura = false;
-                command.Msg_type = (byte)Leaf232.msg_type.Ack;
-                command.Cmd = (byte)Leaf232.cmd_type.F_LISTA_DE_CARTAO;
+                command.Msg_type = (byte)Leaf232.msgType.ACK;
+                command.Cmd = (byte)Leaf232.cmdList.ListaCartao;
                 command.Data_len = (byte)0;
                 buffer = leaf232.Format_Message(command);
 
@@ -309,8 +309,8 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonNumeroCartoes_Click(object sender, EventArgs e)
         {
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Request;
-            command.Cmd = (byte)Leaf232.cmd_type.F_NUMERO_CARTAO;
+            command.Msg_type = (byte)Leaf232.msgType.READ;
+            command.Cmd = (byte)Leaf232.cmdList.NumeroCartao;
             command.Data_len = (byte)0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
@@ -326,8 +326,8 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonReqSaida1_Click(object sender, EventArgs e)
         {
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Request;
-            command.Cmd = (byte)Leaf232.cmd_type.F_SAIDAS;
+            command.Msg_type = (byte)Leaf232.msgType.READ;
+            command.Cmd = (byte)Leaf232.cmdList.Saidas;
             command.Data_len = (byte)1;
             command.Data = new byte[command.Data_len];
             command.Data[0] = 1;
@@ -342,8 +342,8 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonReqSaida2_Click(object sender, EventArgs e)
         {
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Request;
-            command.Cmd = (byte)Leaf232.cmd_type.F_SAIDAS;
+            command.Msg_type = (byte)Leaf232.msgType.READ;
+            command.Cmd = (byte)Leaf232.cmdList.Saidas;
             command.Data_len = (byte)1;
             command.Data = new byte[command.Data_len];
             command.Data[0] = 2;
@@ -361,8 +361,8 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonReqIgn_Click(object sender, EventArgs e)
         {
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Request;
-            command.Cmd = (byte)Leaf232.cmd_type.F_IGN_BAT_CHECK;
+            command.Msg_type = (byte)Leaf232.msgType.READ;
+            command.Cmd = (byte)Leaf232.cmdList.Ignicao;
             command.Data_len = (byte)0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
@@ -377,8 +377,8 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonReqModoPassageiro_Click(object sender, EventArgs e)
         {
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Request;
-            command.Cmd = (byte)Leaf232.cmd_type.F_STATUS_MODO_PASSAGEIRO;
+            command.Msg_type = (byte)Leaf232.msgType.READ;
+            command.Cmd = (byte)Leaf232.cmdList.ModoPassageiro;
             command.Data_len = (byte)0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
@@ -399,8 +399,8 @@ namespace Access_ID_L2_Setup_Tool
         {
             formConfTimeoutIdent.ShowDialog();
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Answer;
-            command.Cmd = (byte)Leaf232.cmd_type.F_IDENT_TIMEOUT;
+            command.Msg_type = (byte)Leaf232.msgType.WRITE;
+            command.Cmd = (byte)Leaf232.cmdList.ConfTimeoutIdent;
             command.Data_len = (byte)2;
             ushort time = (ushort)formConfTimeoutIdent.numericUpDownTime.Value;
             command.Data = new byte[command.Data_len];
@@ -423,8 +423,8 @@ namespace Access_ID_L2_Setup_Tool
             formConfLogout.ShowDialog();
 
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Answer;
-            command.Cmd = (byte)Leaf232.cmd_type.F_LOGOUT_DRIVER;
+            command.Msg_type = (byte)Leaf232.msgType.WRITE;
+            command.Cmd = (byte)Leaf232.cmdList.ConfLogout;
             command.Data_len = (byte)1;
             command.Data = new byte[command.Data_len];
             if (formConfLogout.radioButtonHab.Checked)
@@ -451,8 +451,8 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonAtivarBuzzer_Click(object sender, EventArgs e)
         {
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Answer;
-            command.Cmd = (byte)Leaf232.cmd_type.F_BUZZER;
+            command.Msg_type = (byte)Leaf232.msgType.WRITE;
+            command.Cmd = (byte)Leaf232.cmdList.ConfBuzzer;
             command.Data_len = (byte)1;
             command.Data = new byte[command.Data_len];
             command.Data[0] = 1;
@@ -467,8 +467,8 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonDesativarBuzzer_Click(object sender, EventArgs e)
         {
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Answer;
-            command.Cmd = (byte)Leaf232.cmd_type.F_BUZZER;
+            command.Msg_type = (byte)Leaf232.msgType.WRITE;
+            command.Cmd = (byte)Leaf232.cmdList.ConfBuzzer;
             command.Data_len = (byte)1;
             command.Data = new byte[command.Data_len];
             command.Data[0] = 0;
@@ -489,8 +489,8 @@ namespace Access_ID_L2_Setup_Tool
         {
             formConfiguracaoCaracteres.ShowDialog();
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Answer;
-            command.Cmd = (byte)Leaf232.cmd_type.F_NUMERO_DE_CARTOES;
+            command.Msg_type = (byte)Leaf232.msgType.WRITE;
+            command.Cmd = (byte)Leaf232.cmdList.ConfCaracteresCartao;
             command.Data_len = (byte)2;
             command.Data = new byte[command.Data_len];
             command.Data[0] = (byte)formConfiguracaoCaracteres.numericUpDownMaximo.Value;
@@ -511,8 +511,8 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonPadraoFabrica_Click(object sender, EventArgs e)
         {
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Answer;
-            command.Cmd = (byte)Leaf232.cmd_type.F_PADRAO_FABRICA;
+            command.Msg_type = (byte)Leaf232.msgType.WRITE;
+            command.Cmd = (byte)Leaf232.cmdList.RedefinirPadraoFabrica;
             command.Data_len = (byte)0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
@@ -529,8 +529,8 @@ namespace Access_ID_L2_Setup_Tool
         {
             formConfListaCartao.ShowDialog();
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Answer;
-            command.Cmd = (byte)Leaf232.cmd_type.F_LISTA_CARTAO;
+            command.Msg_type = (byte)Leaf232.msgType.WRITE;
+            command.Cmd = (byte)Leaf232.cmdList.ConfListaCartao;
             command.Data_len = (byte)1;
             command.Data = new byte[command.Data_len];
             if (formConfListaCartao.radioButtonHab.Checked)
@@ -560,8 +560,8 @@ namespace Access_ID_L2_Setup_Tool
 
             formEscreverCartao.ShowDialog();
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Answer;
-            command.Cmd = (byte)Leaf232.cmd_type.F_CARTAO;
+            command.Msg_type = (byte)Leaf232.msgType.WRITE;
+            command.Cmd = (byte)Leaf232.cmdList.EscreverCartao;
             command.Data_len = (byte)5;
             uint number = (uint)(ulong)formEscreverCartao.numericUpDownNumCartao.Value;
 
@@ -606,8 +606,8 @@ namespace Access_ID_L2_Setup_Tool
                 if (a > 160)
                 {
                     Leaf232.Command command = new Leaf232.Command();
-                    command.Msg_type = (byte)Leaf232.msg_type.Answer;
-                    command.Cmd = (byte)Leaf232.cmd_type.F_LISTA_DE_CARTAO;
+                    command.Msg_type = (byte)Leaf232.msgType.WRITE;
+                    command.Cmd = (byte)Leaf232.cmdList.ListaCartao;
                     command.Data_len = (byte)((40 * 4) + 2);
                     command.Data = new byte[command.Data_len];
 
@@ -667,8 +667,8 @@ namespace Access_ID_L2_Setup_Tool
                 {
 
                     Leaf232.Command command = new Leaf232.Command();
-                    command.Msg_type = (byte)Leaf232.msg_type.Answer;
-                    command.Cmd = (byte)Leaf232.cmd_type.F_LISTA_DE_CARTAO;
+                    command.Msg_type = (byte)Leaf232.msgType.WRITE;
+                    command.Cmd = (byte)Leaf232.cmdList.ListaCartao;
                     command.Data_len = (byte)(2 + (formListaCartao.listBox1.Items.Count * 4));
                     command.Data = new byte[command.Data_len];
 
@@ -733,8 +733,8 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonSaida1_Click(object sender, EventArgs e)
         {
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Answer;
-            command.Cmd = (byte)Leaf232.cmd_type.F_SAIDAS;
+            command.Msg_type = (byte)Leaf232.msgType.WRITE;
+            command.Cmd = (byte)Leaf232.cmdList.Saidas;
             command.Data_len = (byte)2;
             command.Data = new byte[command.Data_len];
             command.Data[0] = 1;
@@ -749,8 +749,8 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonAtivarSaida2_Click(object sender, EventArgs e)
         {
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Answer;
-            command.Cmd = (byte)Leaf232.cmd_type.F_SAIDAS;
+            command.Msg_type = (byte)Leaf232.msgType.WRITE;
+            command.Cmd = (byte)Leaf232.cmdList.Saidas;
             command.Data_len = (byte)2;
             command.Data = new byte[command.Data_len];
             command.Data[0] = 2;
@@ -766,8 +766,8 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonDesativarSaida1_Click(object sender, EventArgs e)
         {
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Answer;
-            command.Cmd = (byte)Leaf232.cmd_type.F_SAIDAS;
+            command.Msg_type = (byte)Leaf232.msgType.WRITE;
+            command.Cmd = (byte)Leaf232.cmdList.Saidas;
             command.Data_len = (byte)2;
             command.Data = new byte[command.Data_len];
             command.Data[0] = 1;
@@ -782,8 +782,8 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonDesativarSaida2_Click(object sender, EventArgs e)
         {
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Answer;
-            command.Cmd = (byte)Leaf232.cmd_type.F_SAIDAS;
+            command.Msg_type = (byte)Leaf232.msgType.WRITE;
+            command.Cmd = (byte)Leaf232.cmdList.Saidas;
             command.Data_len = (byte)2;
             command.Data = new byte[command.Data_len];
             command.Data[0] = 2;
@@ -805,8 +805,8 @@ namespace Access_ID_L2_Setup_Tool
             formModoPassageiro.ShowDialog();
 
             Leaf232.Command command = new Leaf232.Command();
-            command.Msg_type = (byte)Leaf232.msg_type.Answer;
-            command.Cmd = (byte)Leaf232.cmd_type.F_STATUS_MODO_PASSAGEIRO;
+            command.Msg_type = (byte)Leaf232.msgType.WRITE;
+            command.Cmd = (byte)Leaf232.cmdList.ModoPassageiro;
             command.Data_len = (byte)1;
             command.Data = new byte[command.Data_len];
             if (formModoPassageiro.radioButtonPassHab.Checked)
