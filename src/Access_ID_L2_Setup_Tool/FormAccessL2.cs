@@ -1238,6 +1238,8 @@ namespace Access_ID_L2_Setup_Tool
             {
                 if (FormAccessL2.manualReset[REPORT].WaitOne(100))
                     break;
+
+                Application.DoEvents();
             }
 
             Application.DoEvents();
@@ -1263,6 +1265,8 @@ namespace Access_ID_L2_Setup_Tool
                 result = FormAccessL2.manualReset[REPORT].WaitOne(100);
                 if (result)
                     break;
+
+                Application.DoEvents();
             }
 
             Application.DoEvents();

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+
+namespace Access_ID_L2_Setup_Tool.Tests
+{
+    /// <summary>
+    /// The device stand-in (stubs/DeviceStub.cs) on the far end of a pseudo-terminal pair whose
+    /// tool side is Port, started once for all tests, and a second pair, Silent, with nothing on
+    /// its far end. Needs socat and root, for the links under /dev.
+    /// </summary>
+    static class Device
+    {
+        public const string Port = "/dev/ttyUSB9";
+        public const string Silent = "/dev/ttyUSB8";
+        static readonly List<string> output = new List<string>();
+        static readonly Process stub;
+
+        static Device()
+        {
+            // The stand-in ends with this process (its input closes); the pairs of an earlier run end here.
+            Process.Start("pkill", "-f device-s[a-z]*-tests").WaitForExit();
+            Start("socat", "pty,raw,echo=0,link=" + Port + " pty,raw,echo=0,link=/tmp/device-stub-tests");
+            Start("socat", "pty,raw,echo=0,link=" + Silent + " pty,raw,echo=0,link=/tmp/device-silent-tests");
+            SpinWait.SpinUntil(() => File.Exists("/tmp/device-stub-tests") && File.Exists(Silent), 5000);
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceStub.exe");
+            stub = Start("mono", exe + " --porta /tmp/device-stub-tests --serie 654321 --firmware 2.5 --hardware 1.3");
+            stub.OutputDataReceived += (s, e) => { lock (output) output.Add(e.Data); };
+            stub.BeginOutputReadLine();
+            Saw("Dispositivo em");
+        }
+
+        static Process Start(string file, string arguments)
+        {
+            return Process.Start(new ProcessStartInfo(file, arguments)
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            });
+        }
+
+        /// <summary>A line typed on the stand-in's input: what happens to the hardware.</summary>
+        public static void Type(string line)
+        {
+            stub.StandardInput.WriteLine(line);
+        }
+
+        /// <summary>Forgets what the stand-in has printed so far.</summary>
+        public static void Forget()
+        {
+            lock (output) output.Clear();
+        }
+
+        /// <summary>Waits, pumping the UI, until the stand-in prints a line holding the text.</summary>
+        public static bool Saw(string text)
+        {
+            return Ui.WaitFor(() => { lock (output) return output.Any(line => line != null && line.Contains(text)); });
+        }
+
+        /// <summary>Connects the setup screen to a port as the user does: port, baud rate, "Conectar".</summary>
+        public static FormAccessL2 Connect(string port = Port)
+        {
+            FormAccessL2 main = Ui.Main;
+            if (main.buttonSerialConnect.Text == "Desconectar")
+            {
+                main.buttonSerialConnect.PerformClick();
+            }
+            FormAccessL2.getSerialPorts(main.comboBoxSerialPort);
+            main.comboBoxSerialPort.SelectedItem = port;
+            main.comboBoxBaudRate.SelectedIndex = 2;
+            main.buttonSerialConnect.PerformClick();
+            return main;
+        }
+    }
+}
