@@ -19,6 +19,7 @@ namespace Access_ID_L2_Setup_Tool.Tests
             Ui.Run(() =>
             {
                 FormAccessL2 main = Device.Connect();
+                main.novoToolStripMenuItem.PerformClick();
                 main.numericUpDownIgnOn.Value = 300;
                 main.numericUpDownDutyOn1.Value = 50;
                 OneTableRow(0, 9);
@@ -40,7 +41,16 @@ namespace Access_ID_L2_Setup_Tool.Tests
                 FormAccessL2 main = Device.Connect();
                 main.numericUpDownTimeoutLogin.Value = 1234;
                 main.comboBoxConfBuzzer.SelectedIndex = 1;
-                OneTableRow(3, 4);
+                // The pair is added in the editor, as a user does; the read must still reach its table afterwards.
+                Ui.Modal(() => main.buttonEvtAct.PerformClick(), form =>
+                {
+                    FormEvtAcoes editor = (FormEvtAcoes)form;
+                    editor.buttonClearEvtAct.PerformClick();
+                    editor.comboBoxEvt.SelectedIndex = 3;
+                    editor.comboBoxAct.SelectedIndex = 4;
+                    editor.buttonAddEvtAct.PerformClick();
+                    editor.buttonEvtActClose.PerformClick();
+                });
                 main.buttonEnviarCFG.PerformClick();
                 main.novoToolStripMenuItem.PerformClick();
                 FormAccessL2.formEvtAcoes.listViewEvtAct.Items.Clear();

@@ -11,9 +11,8 @@ namespace Access_ID_L2_Setup_Tool.Tests
             {
                 FormAccessL2 main = Device.Connect();
 
-                // The version labels are set through Invoke just after the reply releases the wait.
-                Assert.True(Ui.WaitFor(() => main.labelFwVersionValue.Text == "v2.5"));
                 Assert.Equal("654321", main.labelSerialNumberValue.Text);
+                Assert.Equal("v2.5", main.labelFwVersionValue.Text);
                 Assert.Equal("v1.3", main.labelHwVersionValue.Text);
                 Assert.True(main.buttonEnviarCFG.Enabled && main.buttonLerCFG.Enabled && main.buttonEvtAct.Enabled);
                 Assert.True(main.toolStripMenuItemTest.Enabled && main.toolStripMenuItemUpdate.Enabled);

@@ -17,7 +17,7 @@ namespace Access_ID_L2_Setup_Tool.Tests
         public const string Port = "/dev/ttyUSB9";
         public const string Silent = "/dev/ttyUSB8";
         static readonly List<string> output = new List<string>();
-        static readonly Process stub;
+        static Process stub;
 
         static Device()
         {
@@ -26,6 +26,18 @@ namespace Access_ID_L2_Setup_Tool.Tests
             Start("socat", "pty,raw,echo=0,link=" + Port + " pty,raw,echo=0,link=/tmp/device-stub-tests");
             Start("socat", "pty,raw,echo=0,link=" + Silent + " pty,raw,echo=0,link=/tmp/device-silent-tests");
             SpinWait.SpinUntil(() => File.Exists("/tmp/device-stub-tests") && File.Exists(Silent), 5000);
+            Restart();
+        }
+
+        /// <summary>Starts the stand-in afresh, with its factory values and no cards.</summary>
+        public static void Restart()
+        {
+            if (stub != null)
+            {
+                stub.Kill();
+                stub.WaitForExit();
+            }
+            Forget();
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceStub.exe");
             stub = Start("mono", exe + " --porta /tmp/device-stub-tests --serie 654321 --firmware 2.5 --hardware 1.3");
             stub.OutputDataReceived += (s, e) => { lock (output) output.Add(e.Data); };
@@ -74,6 +86,9 @@ namespace Access_ID_L2_Setup_Tool.Tests
             main.comboBoxSerialPort.SelectedItem = port;
             main.comboBoxBaudRate.SelectedIndex = 2;
             main.buttonSerialConnect.PerformClick();
+            // The version labels are set through Invoke just after the reply releases the wait;
+            // the hardware one is the last.
+            Ui.WaitFor(() => port != Port || main.labelHwVersionValue.Text == "v1.3");
             return main;
         }
     }

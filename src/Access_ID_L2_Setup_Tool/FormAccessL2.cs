@@ -182,7 +182,7 @@ namespace Access_ID_L2_Setup_Tool
         {
             if (listView.InvokeRequired)
             {
-                listView.Invoke(new Delegate_ListViewClear(FormAccessL2.form.listViewClear), new object[] { listView });
+                FormAccessL2.form.Invoke(new Delegate_ListViewClear(FormAccessL2.form.listViewClear), new object[] { listView });
                 return;
             }
             listView.Items.Clear();
@@ -192,7 +192,7 @@ namespace Access_ID_L2_Setup_Tool
         {
             if (listView.InvokeRequired)
             {
-                listView.Invoke(new Delegate_ListViewAdd(FormAccessL2.form.listViewAdd), new object[] { listView, item });
+                FormAccessL2.form.Invoke(new Delegate_ListViewAdd(FormAccessL2.form.listViewAdd), new object[] { listView, item });
                 return;
             }
             listView.Items.Add(item);

@@ -64,7 +64,7 @@ namespace Access_ID_L2_Setup_Tool
         private void buttonClearEvtAct_Click(object sender, EventArgs e)
         {
             //apagar todos os pares de eventos e ações da tabela
-            foreach (ListViewItem item in listViewEvtAct.Items)
+            foreach (ListViewItem item in new System.Collections.ArrayList(listViewEvtAct.Items))
             {
                 listViewEvtAct.Items.Remove(item);
             }

@@ -101,6 +101,7 @@ namespace FormAccessL2_Setup_Tool
             this.comboBoxSerialPort.FormattingEnabled = true;
             this.comboBoxSerialPort.Location = new System.Drawing.Point(6, 21);
             this.comboBoxSerialPort.Name = "comboBoxSerialPort";
+            this.comboBoxSerialPort.DropDown += new System.EventHandler(this.comboBoxSerialPort_DropDown);
             this.comboBoxSerialPort.Size = new System.Drawing.Size(121, 23);
             this.comboBoxSerialPort.TabIndex = 0;
             // 
@@ -148,6 +149,7 @@ namespace FormAccessL2_Setup_Tool
             this.MinimumSize = new System.Drawing.Size(394, 305);
             this.Name = "FormUpdate";
             this.Text = "FormUpdate";
+            this.Load += new System.EventHandler(this.FormUpdate_Load);
             this.groupBoxLOG.ResumeLayout(false);
             this.groupBoxCommands.ResumeLayout(false);
             this.ResumeLayout(false);
