@@ -54,6 +54,7 @@ namespace Access_ID_L2_Setup_Tool.Tests
             {
                 return;
             }
+            // Mono's message box is a form of its own that keeps its text in msgbox_text.
             if (modal.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
             {
                 Messages.Add((string)modal.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(modal));
