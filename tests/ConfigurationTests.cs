@@ -22,12 +22,13 @@ namespace Access_ID_L2_Setup_Tool.Tests
                 main.novoToolStripMenuItem.PerformClick();
                 main.numericUpDownIgnOn.Value = 300;
                 main.numericUpDownDutyOn1.Value = 50;
+                main.numericUpDownDutyOn2.Value = 100;
                 OneTableRow(0, 9);
                 Device.Forget();
 
                 main.buttonEnviarCFG.PerformClick();
 
-                Assert.True(Device.Saw("tipo 0x08 comando 0x003A dados [01 2C 00 00 01 00 00 00 80 00"));
+                Assert.True(Device.Saw("tipo 0x08 comando 0x003A dados [01 2C 00 00 01 00 00 00 80 00 00 01 00 00 00 FF"));
                 Assert.True(Device.Saw("tipo 0x08 comando 0x003B dados [01 00 00 00 00 00 00 00 00 00 00 00 00 09]"));
                 Assert.Contains("Configuração Realizada Com Sucesso!", Ui.Messages);
             });

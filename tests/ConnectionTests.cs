@@ -1,3 +1,5 @@
+using System.Diagnostics;
+using System.IO;
 using Xunit;
 
 namespace Access_ID_L2_Setup_Tool.Tests
@@ -27,7 +29,7 @@ namespace Access_ID_L2_Setup_Tool.Tests
         }
 
         [Fact]
-        public void A_device_that_does_not_answer_is_reported()
+        public void A_device_that_does_not_answer_and_a_port_that_cannot_open_are_reported()
         {
             Ui.Run(() =>
             {
@@ -36,6 +38,14 @@ namespace Access_ID_L2_Setup_Tool.Tests
                 Assert.Contains("Erro na comunicação com o equipamento", Ui.Messages);
                 Assert.Equal("Conectar", main.buttonSerialConnect.Text);
                 Assert.False(FormAccessL2.serial.IsOpen);
+
+                // A port still listed after its device is gone.
+                Process.Start("ln", "-sf /nonexistent /dev/ttyUSB7").WaitForExit();
+                Device.Connect("/dev/ttyUSB7");
+                File.Delete("/dev/ttyUSB7");
+
+                Assert.Contains("Erro Ao Configurar a Comunicação Serial", Ui.Messages);
+                Assert.Equal("Conectar", main.buttonSerialConnect.Text);
             });
         }
     }

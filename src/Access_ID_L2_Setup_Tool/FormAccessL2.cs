@@ -313,12 +313,13 @@ namespace Access_ID_L2_Setup_Tool
         }
 
         /// <summary>
-        /// The port list is rebuilt on every call, so ports that have vanished drop out. The first
-        /// entry is selected only when nothing is selected yet.
+        /// The port list is rebuilt on every call, so ports that have vanished drop out. The chosen
+        /// port stays chosen while it is listed; otherwise the first entry is selected.
         /// </summary>
         public static void getSerialPorts(ComboBox comboBox)
         {
             string[] ports = SerialPort.GetPortNames();
+            string chosen = comboBox.Text;
             comboBox.Items.Clear();
 
             //Filtar na combobox
@@ -333,6 +334,10 @@ namespace Access_ID_L2_Setup_Tool
                 {
                     comboBox.SelectedIndex = 0;
                 }
+            }
+            if (comboBox.Items.Contains(chosen))
+            {
+                comboBox.SelectedItem = chosen;
             }
         }
 
@@ -1090,9 +1095,6 @@ namespace Access_ID_L2_Setup_Tool
             catch (Exception)
             {
                 MessageBox.Show("Erro Ao Configurar a Comunicação Serial", "ERRO", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // The exception is rethrown after the message, so it still propagates out of the
-                // click handler.
-                throw;
             }
         }
 
@@ -1306,15 +1308,15 @@ namespace Access_ID_L2_Setup_Tool
             msgCommand.Data[7] = (byte)(configuration.parameters.Saida1Timer);
             // Duty is entered as a percentage and scaled to a 0..255 byte by multiplying by 2.56
             // and rounding. For example, 50 % becomes Math.Round(128.0) = 128, and 25 % becomes
-            // 64.
-            msgCommand.Data[8] = (byte)(Math.Round(configuration.parameters.Saida1Duty * (2.56)));
+            // 64. 100 % would give 256, so it is held at 255.
+            msgCommand.Data[8] = (byte)Math.Min(255, Math.Round(configuration.parameters.Saida1Duty * (2.56)));
             msgCommand.Data[9] = (byte)(configuration.parameters.Saida1PeriodoBloqueio >> 8);
             msgCommand.Data[10] = (byte)(configuration.parameters.Saida1PeriodoBloqueio);
             msgCommand.Data[11] = configuration.parameters.Saida2ModoFuncionamento;
             msgCommand.Data[12] = configuration.parameters.Saida2Status;
             msgCommand.Data[13] = (byte)(configuration.parameters.Saida2Timer >> 8);
             msgCommand.Data[14] = (byte)(configuration.parameters.Saida2Timer);
-            msgCommand.Data[15] = (byte)(Math.Round(configuration.parameters.Saida2Duty * (2.56)));
+            msgCommand.Data[15] = (byte)Math.Min(255, Math.Round(configuration.parameters.Saida2Duty * (2.56)));
             msgCommand.Data[16] = (byte)(configuration.parameters.Saida2PeriodoBloqueio >> 8);
             msgCommand.Data[17] = (byte)(configuration.parameters.Saida2PeriodoBloqueio);
             // Bytes 18 to 20 are always sent as zero to keep the timeout and buzzer fields at
