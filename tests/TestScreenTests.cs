@@ -175,6 +175,27 @@ namespace Access_ID_L2_Setup_Tool.Tests
         }
 
         [Fact]
+        public void A_cancelled_card_list_or_a_closed_port_sends_nothing_and_waits_for_nothing()
+        {
+            Ui.Run(() => OnTestScreen(teste =>
+            {
+                Ui.Modal(() => Ui.Click(teste, "buttonListaCartoes"), dialog =>
+                {
+                    for (int card = 1; card <= 45; card++)
+                    {
+                        ((dynamic)dialog).numericUpDownNumCartao.Value = card;
+                        Ui.Click(dialog, "buttonAdicionar");
+                    }
+                    Ui.Click(dialog, "buttonCancel");
+                });
+                FormAccessL2.serial.Close();
+                Ui.Click(teste, "buttonReqListadeCartao");
+
+                Assert.DoesNotContain("Lista de Cartões", Log(teste));
+            }));
+        }
+
+        [Fact]
         public void Device_events_appear_in_the_log()
         {
             Ui.Run(() =>

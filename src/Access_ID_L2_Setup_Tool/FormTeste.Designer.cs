@@ -275,14 +275,17 @@ namespace Access_ID_L2_Setup_Tool
             command.Cmd = (byte)Leaf232.cmdList.ListaCartao;
             command.Data_len = (byte)0;
             Byte[] buffer = leaf232.Format_Message(command);
-            this.Invoke(new Delegate_MsgLOG(MsgLOG), new object[] { "Requisitar Lista de Cartões", "COMANDO", "TX" });
-            FormAccessL2.serial.Write(buffer, 0, buffer.Length);
-            manualReset[1].Reset();
-            for (int i = 0; i < 200; i++)
+            if (FormAccessL2.serial.IsOpen == true)
             {
-                bool status1 = manualReset[1].WaitOne(100);
-                Application.DoEvents();
-                if (status1) break;
+                this.Invoke(new Delegate_MsgLOG(MsgLOG), new object[] { "Requisitar Lista de Cartões", "COMANDO", "TX" });
+                FormAccessL2.serial.Write(buffer, 0, buffer.Length);
+                manualReset[1].Reset();
+                for (int i = 0; i < 200; i++)
+                {
+                    bool status1 = manualReset[1].WaitOne(100);
+                    Application.DoEvents();
+                    if (status1) break;
+                }
             }
 
             while (cont_leitura)
@@ -648,12 +651,12 @@ namespace Access_ID_L2_Setup_Tool
                     {
                         this.Invoke(new Delegate_MsgLOG(MsgLOG), new object[] { "Inserir Lista de Cartões", "COMANDO", "TX" });
                         FormAccessL2.serial.Write(buffer, 0, buffer.Length);
-                    }
-                    for (int i = 0; i < 2000; i++)
-                    {
-                        bool status = manualReset[0].WaitOne(100);
-                        Application.DoEvents();
-                        if (status) break;
+                        for (int i = 0; i < 2000; i++)
+                        {
+                            bool status = manualReset[0].WaitOne(100);
+                            Application.DoEvents();
+                            if (status) break;
+                        }
                     }
 
                     for (int i = 0; i < 40; i++)
@@ -709,12 +712,12 @@ namespace Access_ID_L2_Setup_Tool
                     {
                         FormAccessL2.serial.Write(buffer, 0, buffer.Length);
                         this.Invoke(new Delegate_MsgLOG(MsgLOG), new object[] { "Inserir Lista de Cartões", "COMANDO", "TX" });
-                    }
-                    for (int i = 0; i < 2000; i++)
-                    {
-                        bool status = manualReset[0].WaitOne(100);
-                        Application.DoEvents();
-                        if (status) break;
+                        for (int i = 0; i < 2000; i++)
+                        {
+                            bool status = manualReset[0].WaitOne(100);
+                            Application.DoEvents();
+                            if (status) break;
+                        }
                     }
                     verifica = false;
                     formListaCartao.listBox1.Items.Clear();
