@@ -62,6 +62,26 @@ namespace Access_ID_L2_Setup_Tool.Tests
             });
         }
 
+        [Fact]
+        public void Frames_are_cut_at_byte_boundaries_and_the_start_of_the_next_frame_is_kept()
+        {
+            Ui.Run(() =>
+            {
+                FormAccessL2 main = Ui.Main;
+                // The serial number 0xA0401B spells "04" and then "01" across its byte pairs.
+                List<byte> received = Frame(0x02, 0x1001, 0, 0xA0, 0x40, 0x1B).Concat(Frame(0x02, 0x05, 4, 1, 6, 2)).ToList();
+                // The last 5 bytes of the second frame arrive later.
+                List<byte> rest = received.Skip(received.Count - 5).ToList();
+                received.RemoveRange(received.Count - 5, 5);
+
+                FormAccessL2.leaf232.RegexHandleData(ref received);
+                Assert.Equal("10502171", main.labelSerialNumberValue.Text);
+                received.AddRange(rest);
+                FormAccessL2.leaf232.RegexHandleData(ref received);
+                Assert.True(Ui.WaitFor(() => main.labelHwVersionValue.Text == "v6.2"));
+            });
+        }
+
         [Theory]
         [InlineData(0x15, "01 00 00 01 2C", "A Identificação Foi Feita Durante um Login - Com o Cartão de ID: 300")]
         [InlineData(0x15, "02 00 00 01 2C", "A Identificação Foi Feita Durante um Logout - Com")]

@@ -1059,13 +1059,12 @@ namespace Access_ID_L2_Setup_Tool
                              .ToArray();
         }
         public void RegexHandleData(ref List<byte> data) {
-            // Matches on the hex text, not on bytes, so a pattern can begin at an odd character
-            // offset, in the middle of a byte.
-            Regex rx1 = new Regex("B007.{8}"); // Evento de inicialização do Equipamento
+            // Matches on the hex text, so each pattern starts at an even character offset and
+            // takes whole pairs, one pair per byte.
+            Regex rx1 = new Regex("(?<=^(..)*)B007.{8}"); // Evento de inicialização do Equipamento
             // Lazy match from "01" to the first "04" that is followed by the end of the text or
-            // another "01". This splits back-to-back frames. A CRC or data nibble pair that looks
-            // like 04 followed by 01 can still end a frame too early.
-            Regex rx2 = new Regex("01(.+?)04(?=(\\Z|01))"); // Quadro que contém os bytes 0x01 e 0x04
+            // another "01". This splits back-to-back frames.
+            Regex rx2 = new Regex("(?<=^(..)*)01((..)+?)04(?=(\\Z|01))"); // Quadro que contém os bytes 0x01 e 0x04
 
 
             string dadosRx = FormAccessL2.ByteArrayToString(data.ToArray());
@@ -1085,9 +1084,9 @@ namespace Access_ID_L2_Setup_Tool
             for (int i = 0; i < matches2.Count; i++)
             {
                 byte[] bytesRegex = Leaf232.StringToByteArray(matches2[i].Value);
-                // The buffer is cleared as soon as a frame is found, so bytes after the last match
-                // are dropped as well.
-                data.Clear();
+                // The bytes up to the end of this frame are removed; those after it, the start of
+                // the next frame, stay for the next call.
+                data.RemoveRange(0, Math.Max(0, data.Count - (dadosRx.Length - matches2[i].Index - matches2[i].Length) / 2));
                 Leaf232.Parser(bytesRegex);
 
             }
