@@ -9,13 +9,17 @@ namespace Access_ID_L2_Setup_Tool.Tests
 {
     /// <summary>
     /// The device stand-in (stubs/DeviceStub.cs) on the far end of a pseudo-terminal pair whose
-    /// tool side is Port, started once for all tests, and a second pair, Silent, with nothing on
-    /// its far end. Needs socat and root, for the links under /dev.
+    /// tool side is Port, started once for all tests, a second pair, Silent, with nothing on
+    /// its far end, and a third, Scripted, whose far end gives the replies a test sets with
+    /// Answer. Needs socat and root, for the links under /dev.
     /// </summary>
     static class Device
     {
         public const string Port = "/dev/ttyUSB9";
         public const string Silent = "/dev/ttyUSB8";
+        public const string Scripted = "/dev/ttyUSB6";
+        static readonly Queue<byte[]> replies = new Queue<byte[]>();
+        static FileStream script;
         static readonly List<string> output = new List<string>();
         static Process stub;
 
@@ -25,8 +29,30 @@ namespace Access_ID_L2_Setup_Tool.Tests
             Process.Start("pkill", "-f device-s[a-z]*-tests").WaitForExit();
             Start("socat", "pty,raw,echo=0,link=" + Port + " pty,raw,echo=0,link=/tmp/device-stub-tests");
             Start("socat", "pty,raw,echo=0,link=" + Silent + " pty,raw,echo=0,link=/tmp/device-silent-tests");
-            SpinWait.SpinUntil(() => File.Exists("/tmp/device-stub-tests") && File.Exists(Silent), 5000);
+            Start("socat", "pty,raw,echo=0,link=" + Scripted + " pty,raw,echo=0,link=/tmp/device-script-tests");
+            SpinWait.SpinUntil(() => File.Exists("/tmp/device-stub-tests") && File.Exists(Silent) && File.Exists("/tmp/device-script-tests"), 5000);
             Restart();
+            // Every frame (up to its EOF, 0x04) that reaches the scripted far end takes the next
+            // reply, if any is left. Reading and writing take a stream each: under Mono a stream
+            // that has read writes its read buffer back before what it is given.
+            FileStream scriptIn = new FileStream("/tmp/device-script-tests", FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+            script = new FileStream("/tmp/device-script-tests", FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    if (scriptIn.ReadByte() == 0x04)
+                    {
+                        lock (replies)
+                        {
+                            if (replies.Count > 0)
+                            {
+                                Tell(replies.Dequeue());
+                            }
+                        }
+                    }
+                }
+            }) { IsBackground = true }.Start();
         }
 
         /// <summary>Starts the stand-in afresh, with its factory values and no cards.</summary>
@@ -54,6 +80,23 @@ namespace Access_ID_L2_Setup_Tool.Tests
                 RedirectStandardOutput = true,
                 RedirectStandardError = true
             });
+        }
+
+        /// <summary>The replies to the next frames that reach the scripted far end, one each; later frames get none.</summary>
+        public static void Answer(params byte[][] frames)
+        {
+            lock (replies)
+            {
+                replies.Clear();
+                frames.ToList().ForEach(replies.Enqueue);
+            }
+        }
+
+        /// <summary>Bytes the scripted far end sends unasked.</summary>
+        public static void Tell(byte[] bytes)
+        {
+            script.Write(bytes, 0, bytes.Length);
+            script.Flush();
         }
 
         /// <summary>A line typed on the stand-in's input: what happens to the hardware.</summary>

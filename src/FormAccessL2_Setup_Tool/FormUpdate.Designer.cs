@@ -150,6 +150,7 @@ namespace FormAccessL2_Setup_Tool
             this.Name = "FormUpdate";
             this.Text = "FormUpdate";
             this.Load += new System.EventHandler(this.FormUpdate_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormUpdate_FormClosed);
             this.groupBoxLOG.ResumeLayout(false);
             this.groupBoxCommands.ResumeLayout(false);
             this.ResumeLayout(false);

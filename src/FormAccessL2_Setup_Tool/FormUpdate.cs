@@ -95,6 +95,11 @@ namespace FormAccessL2_Setup_Tool
             manualReset.Add(new ManualResetEvent(false));
             manualReset.Add(new ManualResetEvent(false));
         }
+        private void FormUpdate_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // The port is released with the screen, so the setup screen can open it again.
+            serialPort.Close();
+        }
         public void manualReset_Set(int manualType)
         {
             manualReset[manualType].Set();
@@ -197,7 +202,7 @@ namespace FormAccessL2_Setup_Tool
                 if (data.Length != 0)
                 {
 
-                    for (ushort j = 0; j < data.Length; j++)
+                    for (ushort j = 0; j + 1 < data.Length; j++)
                     {
                         // The pair 0xB0 0x07 anywhere in the chunk counts as the bootloader being
                         // present. It also stops this chunk from being read as an ACK.
@@ -342,13 +347,13 @@ namespace FormAccessL2_Setup_Tool
             switch (buttonUpdateBoot.Text)
             {
                 case "Atualizar via Bootloader":
-                    buttonUpdateBoot.Text = "Cancelar Atualização";
                     if (worker.IsBusy)
                     {
                         return;
                     }
                     else
                     {
+                        buttonUpdateBoot.Text = "Cancelar Atualização";
                         updateType = UpdateType.BOOTLOADER;
                         worker = new BackgroundWorker();
                         worker.DoWork += new DoWorkEventHandler(Worker_Update);
@@ -402,9 +407,17 @@ namespace FormAccessL2_Setup_Tool
                 case "Abrir Porta":
                     // 38400 baud, 8 data bits, no parity, 1 stop bit. The handler is attached
                     // before Open so that no early data is missed.
-                    serialPort = new SerialPort(comboBoxSerialPort.Text, 38400, Parity.None, 8, StopBits.One);
-                    serialPort.DataReceived += new SerialDataReceivedEventHandler(SerialPort_DataReceived);
-                    serialPort.Open();
+                    try
+                    {
+                        serialPort = new SerialPort(comboBoxSerialPort.Text, 38400, Parity.None, 8, StopBits.One);
+                        serialPort.DataReceived += new SerialDataReceivedEventHandler(SerialPort_DataReceived);
+                        serialPort.Open();
+                    }
+                    catch (Exception)
+                    {
+                        MessageBox.Show("Erro Ao Configurar a Comunicação Serial", "ERRO", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        break;
+                    }
                     buttonSerialPort.Text = "Fechar Porta";
                     groupBoxLOG.Enabled = true;
                     buttonLoadFW.Enabled = true;
@@ -467,7 +480,7 @@ namespace FormAccessL2_Setup_Tool
 
                     fs = File.OpenRead(path);
                     sr = new StreamReader(fs);
-                    s = sr.ReadToEnd().Replace(":", "").Replace("\r\n", "");
+                    s = sr.ReadToEnd().Replace(":", "").Replace("\r\n", "").Replace("\n", "");
                     sr.Dispose();
                     fs.Dispose();
                     
@@ -479,16 +492,16 @@ namespace FormAccessL2_Setup_Tool
                     int n_bytes = 2 * Convert.ToInt32(s.Substring(index, 2), 16);
                     int index_data = 8;
 
-                    s_data = s.Substring(index_data, n_bytes);
+                    s_data = s.Substring(index + 6, 2) == "00" ? s.Substring(index_data, n_bytes) : "";
                     index_data += 10 + n_bytes;
 
-                    // Only the data fields are joined, in file order. Addresses and record types
-                    // are not used, so the image is the concatenation of every record's data.
+                    // Only the data fields of data records (type 00) are joined, in file order.
+                    // Addresses are not used, so the image is the concatenation of their data.
                     while (index_data < s.Length)
                     {
                         index += 10 + n_bytes;
                         n_bytes = 2 * Convert.ToInt32(s.Substring(index, 2), 16);
-                        s_data += s.Substring(index_data, n_bytes);
+                        s_data += s.Substring(index + 6, 2) == "00" ? s.Substring(index_data, n_bytes) : "";
                         index_data += 10 + n_bytes;
 
                     }
@@ -519,11 +532,16 @@ namespace FormAccessL2_Setup_Tool
                 progressBarSetValue(progressBarLoadFW, progressBarLoadFW.Maximum);
                 Write_RichTextBox(richTextBoxLOG, String.Format("Firmware carregado.\nTamanho: {0} Bytes.\nNum de pacotes: {2}\nCRC: {1}.\n", Convert.ToString(firmware.firmware.Length, 10), Convert.ToString(firmware.CRC_FW, 16), firmware.n_pacotes));
             }
-            catch (Exception) { }
+            catch (Exception) { e.Result = "erro"; }
         }
 
         private void Worker_LoadFirmware_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Result != null)
+            {
+                MessageBox.Show("Arquivo não carregado.", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             buttonUpdateBoot.Enabled = true;
             buttonUpdateExec.Enabled = true;
         }
@@ -640,6 +658,12 @@ namespace FormAccessL2_Setup_Tool
                         break;
                     }
                 }
+                if (!ack)
+                {
+                    Write_RichTextBox(richTextBoxLOG, "ERRO: ACK não recebido.");
+                    e.Result = "erro";
+                    return;
+                }
                 #endregion
                 for (ushort j = 0x00; j < firmware.n_pacotes; )
                 {
@@ -710,12 +734,13 @@ namespace FormAccessL2_Setup_Tool
                         break;
                     }
                 }
-                // The update command reuses msg_init. If the user declined a resend earlier,
-                // continua is not Yes and this step is skipped.
+                // The update command reuses msg_init. Reset before it is sent, so the last packet's
+                // ACK is not counted for it.
                 msg_init = new byte[2];
                 msg_init[0] = 0x02;            //Comando Atualiza Execução FW
                 msg_init[1] = 0x02;
                 Write_RichTextBox(richTextBoxLOG, "Enviando comando de Atualização\n");
+                manualReset[0].Reset();
                 while (DialogResult.Yes == continua)
                 {
                     mensagem = Montar_mensagem(msg_init);
@@ -744,7 +769,7 @@ namespace FormAccessL2_Setup_Tool
                     }
                 }
             }
-            catch { }
+            catch { Write_RichTextBox(richTextBoxLOG, "ERRO: Atualização interrompida.\n"); e.Result = "erro"; }
         }   //FIM WORKER REPROGRAMAÇÃO BOOTLOADER
 
         private void WorkerExecUpdate_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -808,6 +833,12 @@ namespace FormAccessL2_Setup_Tool
                 {
                     break;
                 }
+            }
+            if (!ack)
+            {
+                Write_RichTextBox(richTextBoxLOG, "ERRO: ACK não recebido.");
+                e.Result = "erro";
+                return;
             }
             #endregion
 
@@ -914,6 +945,8 @@ namespace FormAccessL2_Setup_Tool
             mensagem = leaf232.Format_Message(update_fw);
 
             Write_RichTextBox(richTextBoxLOG, "Enviando comando de Atualização.\n");
+            // Reset before the command is sent, so the last packet's ACK is not counted for it.
+            manualReset[0].Reset();
             confirmaCmd = DialogResult.Yes;
             while (DialogResult.Yes == confirmaCmd)
             {
