@@ -10,7 +10,7 @@ namespace Access_ID_L2_Setup_Tool.Tests
         {
             ListView table = FormAccessL2.formEvtAcoes.listViewEvtAct;
             table.Items.Clear();
-            table.Items.Add(new ListViewItem(new[] { (string)FormEvtAcoes.eventos.FormAccessL2[evento], (string)FormEvtAcoes.acoes.FormAccessL2[acao] }));
+            table.Items.Add(new ListViewItem(new[] { (string)FormEvtAcoes.eventos.Names[evento], (string)FormEvtAcoes.acoes.Names[acao] }));
         }
 
         [Fact]

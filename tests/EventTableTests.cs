@@ -53,7 +53,7 @@ namespace Access_ID_L2_Setup_Tool.Tests
         public void Only_a_short_circuit_paired_with_enabling_the_same_output_is_refused()
         {
             FormEvtAcoes editor = FormAccessL2.formEvtAcoes;
-            object[] eventos = FormEvtAcoes.eventos.FormAccessL2, acoes = FormEvtAcoes.acoes.FormAccessL2;
+            object[] eventos = FormEvtAcoes.eventos.Names, acoes = FormEvtAcoes.acoes.Names;
 
             Assert.False(editor.Verificar_Par_Evento_Acao(eventos[2], acoes[1]));
             Assert.False(editor.Verificar_Par_Evento_Acao(eventos[3], acoes[3]));

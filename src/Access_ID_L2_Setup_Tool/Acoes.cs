@@ -17,7 +17,7 @@ namespace Access_ID_L2_Setup_Tool
             /// Order matters: the pair check picks entries 1 and 3 by index, so inserting or
             /// reordering here changes which actions it refuses.
             /// </summary>
-            public object[] FormAccessL2 =
+            public object[] Names =
             {
                 "Requisitar Identificação",
 
@@ -40,7 +40,7 @@ namespace Access_ID_L2_Setup_Tool
 
             public Acoes()
             {
-                ActionList.AddRange(FormAccessL2);
+                ActionList.AddRange(Names);
             }
         }
     }

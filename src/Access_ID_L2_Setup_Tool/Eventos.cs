@@ -17,7 +17,7 @@ namespace Access_ID_L2_Setup_Tool
             /// Order matters: the pair check picks entries 2 and 3 by index, so inserting or
             /// reordering here changes which events it blocks.
             /// </summary>
-            public object[] FormAccessL2 =
+            public object[] Names =
             {
                 "Ignição On",
                 "Ignição Off",
@@ -38,7 +38,7 @@ namespace Access_ID_L2_Setup_Tool
 
             public Eventos()
             {
-                EventList.AddRange(FormAccessL2);
+                EventList.AddRange(Names);
             }
         }
     }

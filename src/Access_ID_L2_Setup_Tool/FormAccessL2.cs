@@ -504,123 +504,123 @@ namespace Access_ID_L2_Setup_Tool
 
             // The loop bound is the number of known actions. Tokens with a higher index in the
             // string are ignored.
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 evt = eventos.evtIgnLigada;
                 if (evt != null && evt.Contains("ac" + action + ","))
                 {
                     // Index 0 is the ignition-on entry in FormEvtAcoes.eventos. The following
                     // blocks use indexes 1 to 11 in Eventos field order.
-                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.FormAccessL2[0].ToString(), FormEvtAcoes.acoes.FormAccessL2[action].ToString() }, -1);
+                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.Names[0].ToString(), FormEvtAcoes.acoes.Names[action].ToString() }, -1);
                     this.listViewAdd(FormAccessL2.formEvtAcoes.listViewEvtAct, itemTable);
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 evt = eventos.evtIgnDesligada;
                 if (evt != null && evt.Contains("ac" + action + ","))
                 {
-                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.FormAccessL2[1].ToString(), FormEvtAcoes.acoes.FormAccessL2[action].ToString() }, -1);
+                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.Names[1].ToString(), FormEvtAcoes.acoes.Names[action].ToString() }, -1);
                     this.listViewAdd(FormAccessL2.formEvtAcoes.listViewEvtAct, itemTable);
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 evt = eventos.evtCurtoSaida1;
                 if (evt != null && evt.Contains("ac" + action + ","))
                 {
-                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.FormAccessL2[2].ToString(), FormEvtAcoes.acoes.FormAccessL2[action].ToString() }, -1);
+                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.Names[2].ToString(), FormEvtAcoes.acoes.Names[action].ToString() }, -1);
                     this.listViewAdd(FormAccessL2.formEvtAcoes.listViewEvtAct, itemTable);
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 evt = eventos.evtCurtoSaida2;
                 if (evt != null && evt.Contains("ac" + action + ","))
                 {
-                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.FormAccessL2[3].ToString(), FormEvtAcoes.acoes.FormAccessL2[action].ToString() }, -1);
+                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.Names[3].ToString(), FormEvtAcoes.acoes.Names[action].ToString() }, -1);
                     this.listViewAdd(FormAccessL2.formEvtAcoes.listViewEvtAct, itemTable);
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 evt = eventos.evtIdentificacaoOkLogin;
                 if (evt != null && evt.Contains("ac" + action + ","))
                 {
-                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.FormAccessL2[4].ToString(), FormEvtAcoes.acoes.FormAccessL2[action].ToString() }, -1);
+                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.Names[4].ToString(), FormEvtAcoes.acoes.Names[action].ToString() }, -1);
                     this.listViewAdd(FormAccessL2.formEvtAcoes.listViewEvtAct, itemTable);
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 evt = eventos.evtIdentificacaoOkLogout;
                 if (evt != null && evt.Contains("ac" + action + ","))
                 {
-                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.FormAccessL2[5].ToString(), FormEvtAcoes.acoes.FormAccessL2[action].ToString() }, -1);
+                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.Names[5].ToString(), FormEvtAcoes.acoes.Names[action].ToString() }, -1);
                     this.listViewAdd(FormAccessL2.formEvtAcoes.listViewEvtAct, itemTable);
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 evt = eventos.evtTimeoutIdentLogin;
                 if (evt != null && evt.Contains("ac" + action + ","))
                 {
-                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.FormAccessL2[6].ToString(), FormEvtAcoes.acoes.FormAccessL2[action].ToString() }, -1);
+                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.Names[6].ToString(), FormEvtAcoes.acoes.Names[action].ToString() }, -1);
                     this.listViewAdd(FormAccessL2.formEvtAcoes.listViewEvtAct, itemTable);
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 evt = eventos.evtTimeoutIdentLogout;
                 if (evt != null && evt.Contains("ac" + action + ","))
                 {
-                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.FormAccessL2[7].ToString(), FormEvtAcoes.acoes.FormAccessL2[action].ToString() }, -1);
+                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.Names[7].ToString(), FormEvtAcoes.acoes.Names[action].ToString() }, -1);
                     this.listViewAdd(FormAccessL2.formEvtAcoes.listViewEvtAct, itemTable);
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 evt = eventos.evtIdentPassLogin;
                 if (evt != null && evt.Contains("ac" + action + ","))
                 {
-                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.FormAccessL2[8].ToString(), FormEvtAcoes.acoes.FormAccessL2[action].ToString() }, -1);
+                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.Names[8].ToString(), FormEvtAcoes.acoes.Names[action].ToString() }, -1);
                     this.listViewAdd(FormAccessL2.formEvtAcoes.listViewEvtAct, itemTable);
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 evt = eventos.evtIdentPassLogout;
                 if (evt != null && evt.Contains("ac" + action + ","))
                 {
-                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.FormAccessL2[9].ToString(), FormEvtAcoes.acoes.FormAccessL2[action].ToString() }, -1);
+                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.Names[9].ToString(), FormEvtAcoes.acoes.Names[action].ToString() }, -1);
                     this.listViewAdd(FormAccessL2.formEvtAcoes.listViewEvtAct, itemTable);
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 evt = eventos.evtTimeoutPassLogin;
                 if (evt != null && evt.Contains("ac" + action + ","))
                 {
-                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.FormAccessL2[10].ToString(), FormEvtAcoes.acoes.FormAccessL2[action].ToString() }, -1);
+                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.Names[10].ToString(), FormEvtAcoes.acoes.Names[action].ToString() }, -1);
                     this.listViewAdd(FormAccessL2.formEvtAcoes.listViewEvtAct, itemTable);
                 }
             }
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 evt = eventos.evtTimeoutPassLogout;
                 if (evt != null && evt.Contains("ac" + action + ","))
                 {
-                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.FormAccessL2[11].ToString(), FormEvtAcoes.acoes.FormAccessL2[action].ToString() }, -1);
+                    ListViewItem itemTable = new ListViewItem(new string[] { FormEvtAcoes.eventos.Names[11].ToString(), FormEvtAcoes.acoes.Names[action].ToString() }, -1);
                     this.listViewAdd(FormAccessL2.formEvtAcoes.listViewEvtAct, itemTable);
                 }
             }
@@ -659,11 +659,11 @@ namespace Access_ID_L2_Setup_Tool
             // column is matched against the action texts to find the action index.
             foreach (ListViewItem itemSelect in FormAccessL2.formEvtAcoes.listViewEvtAct.Items)
             {
-                if (itemSelect.Text == (string)FormEvtAcoes.eventos.FormAccessL2[0])
+                if (itemSelect.Text == (string)FormEvtAcoes.eventos.Names[0])
                 {
-                    for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+                    for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
                     {
-                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.FormAccessL2[action])
+                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.Names[action])
                         {
                             // The duplicate check keeps a repeated row from adding the same token
                             // twice, so each action appears once per event.
@@ -679,11 +679,11 @@ namespace Access_ID_L2_Setup_Tool
             configuration.eventos.evtIgnDesligada = "";
             foreach (ListViewItem itemSelect in FormAccessL2.formEvtAcoes.listViewEvtAct.Items)
             {
-                if (itemSelect.Text == (string)FormEvtAcoes.eventos.FormAccessL2[1])
+                if (itemSelect.Text == (string)FormEvtAcoes.eventos.Names[1])
                 {
-                    for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+                    for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
                     {
-                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.FormAccessL2[action])
+                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.Names[action])
                         {
                             if (!configuration.eventos.evtIgnDesligada.Contains("ac" + action + ","))
                             {
@@ -697,11 +697,11 @@ namespace Access_ID_L2_Setup_Tool
             configuration.eventos.evtCurtoSaida1 = "";
             foreach (ListViewItem itemSelect in FormAccessL2.formEvtAcoes.listViewEvtAct.Items)
             {
-                if (itemSelect.Text == (string)FormEvtAcoes.eventos.FormAccessL2[2])
+                if (itemSelect.Text == (string)FormEvtAcoes.eventos.Names[2])
                 {
-                    for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+                    for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
                     {
-                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.FormAccessL2[action])
+                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.Names[action])
                         {
                             if (!configuration.eventos.evtCurtoSaida1.Contains("ac" + action + ","))
                             {
@@ -715,11 +715,11 @@ namespace Access_ID_L2_Setup_Tool
             configuration.eventos.evtCurtoSaida2 = "";
             foreach (ListViewItem itemSelect in FormAccessL2.formEvtAcoes.listViewEvtAct.Items)
             {
-                if (itemSelect.Text == (string)FormEvtAcoes.eventos.FormAccessL2[3])
+                if (itemSelect.Text == (string)FormEvtAcoes.eventos.Names[3])
                 {
-                    for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+                    for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
                     {
-                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.FormAccessL2[action])
+                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.Names[action])
                         {
                             if (!configuration.eventos.evtCurtoSaida2.Contains("ac" + action + ","))
                             {
@@ -733,11 +733,11 @@ namespace Access_ID_L2_Setup_Tool
             configuration.eventos.evtIdentificacaoOkLogin = "";
             foreach (ListViewItem itemSelect in FormAccessL2.formEvtAcoes.listViewEvtAct.Items)
             {
-                if (itemSelect.Text == (string)FormEvtAcoes.eventos.FormAccessL2[4])
+                if (itemSelect.Text == (string)FormEvtAcoes.eventos.Names[4])
                 {
-                    for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+                    for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
                     {
-                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.FormAccessL2[action])
+                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.Names[action])
                         {
                             if (!configuration.eventos.evtIdentificacaoOkLogin.Contains("ac" + action + ","))
                             {
@@ -751,11 +751,11 @@ namespace Access_ID_L2_Setup_Tool
             configuration.eventos.evtIdentificacaoOkLogout = "";
             foreach (ListViewItem itemSelect in FormAccessL2.formEvtAcoes.listViewEvtAct.Items)
             {
-                if (itemSelect.Text == (string)FormEvtAcoes.eventos.FormAccessL2[5])
+                if (itemSelect.Text == (string)FormEvtAcoes.eventos.Names[5])
                 {
-                    for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+                    for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
                     {
-                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.FormAccessL2[action])
+                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.Names[action])
                         {
                             if (!configuration.eventos.evtIdentificacaoOkLogout.Contains("ac" + action + ","))
                             {
@@ -769,11 +769,11 @@ namespace Access_ID_L2_Setup_Tool
             configuration.eventos.evtTimeoutIdentLogin = "";
             foreach (ListViewItem itemSelect in FormAccessL2.formEvtAcoes.listViewEvtAct.Items)
             {
-                if (itemSelect.Text == (string)FormEvtAcoes.eventos.FormAccessL2[6])
+                if (itemSelect.Text == (string)FormEvtAcoes.eventos.Names[6])
                 {
-                    for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+                    for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
                     {
-                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.FormAccessL2[action])
+                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.Names[action])
                         {
                             if (!configuration.eventos.evtTimeoutIdentLogin.Contains("ac" + action + ","))
                             {
@@ -787,11 +787,11 @@ namespace Access_ID_L2_Setup_Tool
             configuration.eventos.evtTimeoutIdentLogout = "";
             foreach (ListViewItem itemSelect in FormAccessL2.formEvtAcoes.listViewEvtAct.Items)
             {
-                if (itemSelect.Text == (string)FormEvtAcoes.eventos.FormAccessL2[7])
+                if (itemSelect.Text == (string)FormEvtAcoes.eventos.Names[7])
                 {
-                    for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+                    for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
                     {
-                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.FormAccessL2[action])
+                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.Names[action])
                         {
                             if (!configuration.eventos.evtTimeoutIdentLogout.Contains("ac" + action + ","))
                             {
@@ -805,11 +805,11 @@ namespace Access_ID_L2_Setup_Tool
             configuration.eventos.evtIdentPassLogin = "";
             foreach (ListViewItem itemSelect in FormAccessL2.formEvtAcoes.listViewEvtAct.Items)
             {
-                if (itemSelect.Text == (string)FormEvtAcoes.eventos.FormAccessL2[8])
+                if (itemSelect.Text == (string)FormEvtAcoes.eventos.Names[8])
                 {
-                    for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+                    for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
                     {
-                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.FormAccessL2[action])
+                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.Names[action])
                         {
                             if (!configuration.eventos.evtIdentPassLogin.Contains("ac" + action + ","))
                             {
@@ -823,11 +823,11 @@ namespace Access_ID_L2_Setup_Tool
             configuration.eventos.evtIdentPassLogout = "";
             foreach (ListViewItem itemSelect in FormAccessL2.formEvtAcoes.listViewEvtAct.Items)
             {
-                if (itemSelect.Text == (string)FormEvtAcoes.eventos.FormAccessL2[9])
+                if (itemSelect.Text == (string)FormEvtAcoes.eventos.Names[9])
                 {
-                    for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+                    for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
                     {
-                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.FormAccessL2[action])
+                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.Names[action])
                         {
                             if (!configuration.eventos.evtIdentPassLogout.Contains("ac" + action + ","))
                             {
@@ -841,11 +841,11 @@ namespace Access_ID_L2_Setup_Tool
             configuration.eventos.evtTimeoutPassLogin = "";
             foreach (ListViewItem itemSelect in FormAccessL2.formEvtAcoes.listViewEvtAct.Items)
             {
-                if (itemSelect.Text == (string)FormEvtAcoes.eventos.FormAccessL2[10])
+                if (itemSelect.Text == (string)FormEvtAcoes.eventos.Names[10])
                 {
-                    for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+                    for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
                     {
-                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.FormAccessL2[action])
+                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.Names[action])
                         {
                             if (!configuration.eventos.evtTimeoutPassLogin.Contains("ac" + action + ","))
                             {
@@ -859,11 +859,11 @@ namespace Access_ID_L2_Setup_Tool
             configuration.eventos.evtTimeoutPassLogout = "";
             foreach (ListViewItem itemSelect in FormAccessL2.formEvtAcoes.listViewEvtAct.Items)
             {
-                if (itemSelect.Text == (string)FormEvtAcoes.eventos.FormAccessL2[11])
+                if (itemSelect.Text == (string)FormEvtAcoes.eventos.Names[11])
                 {
-                    for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+                    for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
                     {
-                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.FormAccessL2[action])
+                        if (itemSelect.SubItems[1].Text == (string)FormEvtAcoes.acoes.Names[action])
                         {
                             if (!configuration.eventos.evtTimeoutPassLogout.Contains("ac" + action + ","))
                             {
@@ -1364,11 +1364,11 @@ namespace Access_ID_L2_Setup_Tool
             // Data_len starts after the header, so the first pair lands at offset 12. With only
             // IgnON = "ac0,", the frame is Data[0] = 1, Data[12] = 0x00, Data[13] = 0x00, and the
             // length is 14.
-            msgCommand.Data_len = (ushort)FormEvtAcoes.eventos.FormAccessL2.Length;
+            msgCommand.Data_len = (ushort)FormEvtAcoes.eventos.Names.Length;
 
             // Each loop bumps its event's header count and appends one pair per action found. The
             // trailing comma in the match keeps "ac1," from matching inside "ac10,".
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 // These Contains calls need non-null strings. Read_Config_From_UI always sets
                 // every event field to at least "".
@@ -1380,7 +1380,7 @@ namespace Access_ID_L2_Setup_Tool
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 if (configuration.eventos.evtIgnDesligada.Contains("ac" + action + ","))
                 {
@@ -1390,7 +1390,7 @@ namespace Access_ID_L2_Setup_Tool
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 if (configuration.eventos.evtCurtoSaida1.Contains("ac" + action + ","))
                 {
@@ -1400,7 +1400,7 @@ namespace Access_ID_L2_Setup_Tool
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 if (configuration.eventos.evtCurtoSaida2.Contains("ac" + action + ","))
                 {
@@ -1410,7 +1410,7 @@ namespace Access_ID_L2_Setup_Tool
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 if (configuration.eventos.evtIdentificacaoOkLogin.Contains("ac" + action + ","))
                 {
@@ -1420,7 +1420,7 @@ namespace Access_ID_L2_Setup_Tool
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 if (configuration.eventos.evtIdentificacaoOkLogout.Contains("ac" + action + ","))
                 {
@@ -1430,7 +1430,7 @@ namespace Access_ID_L2_Setup_Tool
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 if (configuration.eventos.evtTimeoutIdentLogin.Contains("ac" + action + ","))
                 {
@@ -1440,7 +1440,7 @@ namespace Access_ID_L2_Setup_Tool
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 if (configuration.eventos.evtTimeoutIdentLogout.Contains("ac" + action + ","))
                 {
@@ -1450,7 +1450,7 @@ namespace Access_ID_L2_Setup_Tool
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 if (configuration.eventos.evtIdentPassLogin.Contains("ac" + action + ","))
                 {
@@ -1460,7 +1460,7 @@ namespace Access_ID_L2_Setup_Tool
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 if (configuration.eventos.evtIdentPassLogout.Contains("ac" + action + ","))
                 {
@@ -1470,7 +1470,7 @@ namespace Access_ID_L2_Setup_Tool
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 if (configuration.eventos.evtTimeoutPassLogin.Contains("ac" + action + ","))
                 {
@@ -1480,7 +1480,7 @@ namespace Access_ID_L2_Setup_Tool
                 }
             }
 
-            for (int action = 0; action < FormEvtAcoes.acoes.FormAccessL2.Length; action++)
+            for (int action = 0; action < FormEvtAcoes.acoes.Names.Length; action++)
             {
                 if (configuration.eventos.evtTimeoutPassLogout.Contains("ac" + action + ","))
                 {

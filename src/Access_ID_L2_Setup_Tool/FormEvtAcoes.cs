@@ -25,10 +25,10 @@ namespace Access_ID_L2_Setup_Tool
             comboBoxEvt.Items.Clear();              //limpando as opções de eventos
             // Replaces the designer's items, so the combo holds the same string objects as the
             // array, which the pair check relies on.
-            comboBoxEvt.Items.AddRange(eventos.FormAccessL2);   //adicionando os Eventos na ComboBoxEvt
+            comboBoxEvt.Items.AddRange(eventos.Names);   //adicionando os Eventos na ComboBoxEvt
 
             comboBoxAct.Items.Clear();              //limpando as opções de ações
-            comboBoxAct.Items.AddRange(acoes.FormAccessL2); //adicionando as ações na comboBoxAct
+            comboBoxAct.Items.AddRange(acoes.Names); //adicionando as ações na comboBoxAct
         }
 
 
@@ -43,16 +43,16 @@ namespace Access_ID_L2_Setup_Tool
 
             bool aprovado = true;
 
-            if (evento == eventos.FormAccessL2[2])          //Curto Circuito Saída 1
+            if (evento == eventos.Names[2])          //Curto Circuito Saída 1
             {
-                if (acao == acoes.FormAccessL2[1])          //Habilitar Saída 1
+                if (acao == acoes.Names[1])          //Habilitar Saída 1
                 {
                     aprovado = false;
                 }
             }
-            else if (evento == eventos.FormAccessL2[3])     //Curto Circuito Saída 2
+            else if (evento == eventos.Names[3])     //Curto Circuito Saída 2
             {
-                if (acao == acoes.FormAccessL2[3])          //Habilitar Saída 2
+                if (acao == acoes.Names[3])          //Habilitar Saída 2
                 {
                     aprovado = false;
                 }
