@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -150,7 +149,7 @@ namespace Access_ID_L2_Setup_Tool
                     // Compares the next data bit with the CRC's top bit (0x8000). curr_crc is an
                     // int and is never masked, so bits above 16 pile up; only the low 16 bits are
                     // kept by the cast on return, and the test only looks at bit 15.
-                    if (((((ushort)((j & 0xff)) << (8 + x)) ^ curr_crc) & 0x8000) != 0)
+                    if (((((j & 0xff) << (8 + x)) ^ curr_crc) & 0x8000) != 0)
                     {
                         curr_crc = (curr_crc << 1);
                         curr_crc = curr_crc ^ 0x1021;
@@ -256,25 +255,25 @@ namespace Access_ID_L2_Setup_Tool
           
                 if ((Validar_Mensagem(ref data)))
                 {   
-                    Leaf232.Frame formRx = new Leaf232.Frame();
-                    formRx.Msg = data;
+                    Leaf232.Frame frameRx = new Leaf232.Frame();
+                    frameRx.Msg = data;
                     // Header fields are big-endian: length at 1-2, type at 3, command at 4-5. Data
                     // starts at offset 6.
                     int indice = 1;
-                    formRx.Len = formRx.Msg[indice++];
-                    formRx.Len <<= 8;
-                    formRx.Len += formRx.Msg[indice++];
-                    formRx.Rx_cmd.Msg_type = formRx.Msg[indice++];
+                    frameRx.Len = frameRx.Msg[indice++];
+                    frameRx.Len <<= 8;
+                    frameRx.Len += frameRx.Msg[indice++];
+                    frameRx.Rx_cmd.Msg_type = frameRx.Msg[indice++];
 
-                    formRx.Rx_cmd.Cmd = formRx.Msg[indice++];
-                    formRx.Rx_cmd.Cmd <<= 8;
-                    formRx.Rx_cmd.Cmd += formRx.Msg[indice++];
+                    frameRx.Rx_cmd.Cmd = frameRx.Msg[indice++];
+                    frameRx.Rx_cmd.Cmd <<= 8;
+                    frameRx.Rx_cmd.Cmd += frameRx.Msg[indice++];
                     // Length counts type and command (3 bytes), so the payload is Len - 3. If Len
                     // is below 3, the ushort wraps around and the allocation or copy fails.
-                    formRx.Rx_cmd.Data_len = (ushort)(formRx.Len - 3);
-                    formRx.Rx_cmd.Data = new byte[formRx.Rx_cmd.Data_len];
-                    Array.Copy(formRx.Msg, 6, formRx.Rx_cmd.Data, 0, formRx.Rx_cmd.Data_len);
-                    switch (formRx.Rx_cmd.Cmd)
+                    frameRx.Rx_cmd.Data_len = (ushort)(frameRx.Len - 3);
+                    frameRx.Rx_cmd.Data = new byte[frameRx.Rx_cmd.Data_len];
+                    Array.Copy(frameRx.Msg, 6, frameRx.Rx_cmd.Data, 0, frameRx.Rx_cmd.Data_len);
+                    switch (frameRx.Rx_cmd.Cmd)
                     {
                         case (ushort)Leaf232.cmdList.InitUpdate:
                         case (ushort)Leaf232.cmdList.ContinueUpdate:
@@ -283,15 +282,15 @@ namespace Access_ID_L2_Setup_Tool
                                 // Update commands only react to an ACK. The command that was
                                 // acknowledged is stored, and the update screen's wait is released
                                 // with index 0.
-                                if((byte)Leaf232.msgType.ACK == formRx.Rx_cmd.Msg_type)
+                                if((byte)Leaf232.msgType.ACK == frameRx.Rx_cmd.Msg_type)
                                 {
-                                    FormUpdate.firmware.comando = formRx.Rx_cmd.Cmd;
+                                    FormUpdate.firmware.comando = frameRx.Rx_cmd.Cmd;
                                     FormUpdate.form.manualReset_Set(0);
                                 }
                             
                             break;
                         case (ushort)Leaf232.cmdList.EvtIdentificacao:
-                            if ((byte)Leaf232.msgType.REPORT == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.REPORT == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
@@ -301,35 +300,33 @@ namespace Access_ID_L2_Setup_Tool
                                     // Data[0] is the identification context: 1 or 2 mean login or
                                     // logout, and 0x81 or 0x82 mean the same in passenger mode.
                                     // Any other value leaves the text prefix empty.
-                                    BitArray bit = new BitArray(new byte[] { formRx.Rx_cmd.Data[0] });
-
-                                    if (formRx.Rx_cmd.Data[0] == 1)
+                                    if (frameRx.Rx_cmd.Data[0] == 1)
                                     {
                                         dadosCartao += "A Identificação Foi Feita Durante um Login";
                                     }
-                                    else if(formRx.Rx_cmd.Data[0] == 2)
+                                    else if(frameRx.Rx_cmd.Data[0] == 2)
                                     {
                                         dadosCartao += "A Identificação Foi Feita Durante um Logout";
                                     }
-                                    else if (formRx.Rx_cmd.Data[0] == 0x81)
+                                    else if (frameRx.Rx_cmd.Data[0] == 0x81)
                                     {
                                         dadosCartao += "Modo Passageiro: A Identificação Foi Feita Durante um Login";
                                     }
-                                    else if (formRx.Rx_cmd.Data[0] == 0x82)
+                                    else if (frameRx.Rx_cmd.Data[0] == 0x82)
                                     {
                                         dadosCartao += "Modo Passageiro: A Identificação Foi Feita Durante um Logout";
                                     }
 
                                     // Card ID is bytes 1-4, big-endian. Example: 00 00 01 2C gives
                                     // 300.
-                                    UInt32 cartaoId = formRx.Rx_cmd.Data[1];
+                                    UInt32 cartaoId = frameRx.Rx_cmd.Data[1];
                                     cartaoId <<= 8;
-                                    cartaoId += formRx.Rx_cmd.Data[2];
+                                    cartaoId += frameRx.Rx_cmd.Data[2];
                                     cartaoId <<= 8;
-                                    cartaoId += formRx.Rx_cmd.Data[3];
+                                    cartaoId += frameRx.Rx_cmd.Data[3];
                                     cartaoId <<= 8;
-                                    cartaoId += formRx.Rx_cmd.Data[4];
-                                    dadosCartao += " - Com o Cartão de ID: " + (UInt32)cartaoId;
+                                    cartaoId += frameRx.Rx_cmd.Data[4];
+                                    dadosCartao += " - Com o Cartão de ID: " + cartaoId;
 
                                     FormTeste.form.reportEventHandler(dadosCartao);
                                 }
@@ -338,20 +335,20 @@ namespace Access_ID_L2_Setup_Tool
                             break;
                         case (ushort)Leaf232.cmdList.ReqVersFwHw:
 
-                            if ((byte)Leaf232.msgType.REPORT == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.REPORT == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
-                                    FormTeste.form.manualReset_Set(1);
+                                    FormTeste.form.manualReset_Set(FormTeste.REPORT);
                                 }
                                 // Bytes 0-1 are the firmware major and minor; bytes 2-3 are the
                                 // hardware version. Example: 2,5 gives "v2.5".
-                                String s1 = "v" + formRx.Rx_cmd.Data[0].ToString() + "." + formRx.Rx_cmd.Data[1].ToString();
-                                String s2 = "v" + formRx.Rx_cmd.Data[2].ToString() + "." + formRx.Rx_cmd.Data[3].ToString();
+                                String s1 = "v" + frameRx.Rx_cmd.Data[0].ToString() + "." + frameRx.Rx_cmd.Data[1].ToString();
+                                String s2 = "v" + frameRx.Rx_cmd.Data[2].ToString() + "." + frameRx.Rx_cmd.Data[3].ToString();
 
                                 // Releases the setup screen's wait before the null check below, so
                                 // the check does not guard this call.
-                                FormAccessL2.form.manualReset_Set(1);
+                                FormAccessL2.form.manualReset_Set(FormAccessL2.REPORT);
                                 if (FormAccessL2.form != null)
                                 {
                                     FormAccessL2.form.labelSetValue(FormAccessL2.form.labelFwVersionValue, s1);
@@ -363,7 +360,7 @@ namespace Access_ID_L2_Setup_Tool
                             break;
                         case (ushort)Leaf232.cmdList.ReqIdentificacao:
 
-                            if ((byte)Leaf232.msgType.ACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.ACK == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
@@ -377,17 +374,17 @@ namespace Access_ID_L2_Setup_Tool
 
                         case (ushort)Leaf232.cmdList.EvtTimeoutIdent:
 
-                            if ((byte)Leaf232.msgType.REPORT == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.REPORT == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
                                     string evtTimeoutIdent = "";
 
-                                    if (formRx.Rx_cmd.Data[0] == 0x1)
+                                    if (frameRx.Rx_cmd.Data[0] == 0x1)
                                     {
                                         evtTimeoutIdent += "Tipo de Timeout: Login \n";
                                     }
-                                    else if(formRx.Rx_cmd.Data[0] == 0x2)
+                                    else if(frameRx.Rx_cmd.Data[0] == 0x2)
                                     {
                                         evtTimeoutIdent += "Tipo de Timeout: Logout \n";
                                     }
@@ -399,16 +396,16 @@ namespace Access_ID_L2_Setup_Tool
                             break;
                         case (ushort)Leaf232.cmdList.ConfTimeoutIdent:
 
-                            if ((byte)Leaf232.msgType.REPORT == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.REPORT == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
                                     string tempoTimeoutIdentConf;
                                     // Timeout in seconds, big-endian in bytes 0-1. Zero means the
                                     // timeout is disabled.
-                                    UInt16 tempoRtc = formRx.Rx_cmd.Data[0];
+                                    UInt16 tempoRtc = frameRx.Rx_cmd.Data[0];
                                     tempoRtc <<= 8;
-                                    tempoRtc += formRx.Rx_cmd.Data[1];
+                                    tempoRtc += frameRx.Rx_cmd.Data[1];
 
                                     if(tempoRtc == 0)
                                     {
@@ -423,7 +420,7 @@ namespace Access_ID_L2_Setup_Tool
                                 }
                             }
 
-                            if ((byte)Leaf232.msgType.ACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.ACK == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
@@ -436,12 +433,12 @@ namespace Access_ID_L2_Setup_Tool
                             break;
                         case (ushort)Leaf232.cmdList.ConfLogout:
 
-                            if ((byte)Leaf232.msgType.REPORT == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.REPORT == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
                                     string confLogout;
-                                    byte estadoLogout = formRx.Rx_cmd.Data[0];
+                                    byte estadoLogout = frameRx.Rx_cmd.Data[0];
 
                                     if (estadoLogout == 0x01)
                                     {
@@ -456,7 +453,7 @@ namespace Access_ID_L2_Setup_Tool
                                 }
                             }
 
-                            if ((byte)Leaf232.msgType.ACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.ACK == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
@@ -469,12 +466,12 @@ namespace Access_ID_L2_Setup_Tool
                             break;
                         case (ushort)Leaf232.cmdList.ConfBuzzer:
 
-                            if ((byte)Leaf232.msgType.REPORT == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.REPORT == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
                                     string confBuzzer;
-                                    byte estadoBuzzer = formRx.Rx_cmd.Data[0];
+                                    byte estadoBuzzer = frameRx.Rx_cmd.Data[0];
 
                                     if (estadoBuzzer == 0x01)
                                     {
@@ -489,7 +486,7 @@ namespace Access_ID_L2_Setup_Tool
                                 }
                             }
 
-                            if ((byte)Leaf232.msgType.ACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.ACK == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
@@ -502,20 +499,20 @@ namespace Access_ID_L2_Setup_Tool
                             break;
                         case (ushort)Leaf232.cmdList.ConfCaracteresCartao:
 
-                            if ((byte)Leaf232.msgType.REPORT == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.REPORT == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
                                     string caracteresCartao;
 
-                                    caracteresCartao = "Valor Máximo De Caracteres: " + formRx.Rx_cmd.Data[0] + "\n";
-                                    caracteresCartao += "Valor Minímo De Caracteres: " + formRx.Rx_cmd.Data[1] + "\n";
+                                    caracteresCartao = "Valor Máximo De Caracteres: " + frameRx.Rx_cmd.Data[0] + "\n";
+                                    caracteresCartao += "Valor Minímo De Caracteres: " + frameRx.Rx_cmd.Data[1] + "\n";
 
                                     FormTeste.form.reportEventHandler(caracteresCartao);
                                 }
                             }
 
-                            if ((byte)Leaf232.msgType.ACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.ACK == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
@@ -525,7 +522,7 @@ namespace Access_ID_L2_Setup_Tool
                                 }
                             }
 
-                            if ((byte)Leaf232.msgType.NACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.NACK == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
@@ -539,13 +536,13 @@ namespace Access_ID_L2_Setup_Tool
 
                         case (ushort)Leaf232.cmdList.RedefinirPadraoFabrica:
 
-                            if ((byte)Leaf232.msgType.ACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.ACK == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
-                                    string confBuzzer = "Padrão de Fábrica Redefinido";
+                                    string padraoFabrica = "Padrão de Fábrica Redefinido";
 
-                                    FormTeste.form.ackEventHandler(confBuzzer);
+                                    FormTeste.form.ackEventHandler(padraoFabrica);
                                 }
                             }
 
@@ -553,17 +550,17 @@ namespace Access_ID_L2_Setup_Tool
 
                         case (ushort)Leaf232.cmdList.ConfListaCartao:
 
-                            if ((byte)Leaf232.msgType.REPORT == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.REPORT == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
                                     string confListaCartao = "";
 
-                                    if(formRx.Rx_cmd.Data[0] == 0)
+                                    if(frameRx.Rx_cmd.Data[0] == 0)
                                     {
                                         confListaCartao = "Lista de Cartões Desabilitada";
                                     }
-                                    else if(formRx.Rx_cmd.Data[0] == 1)
+                                    else if(frameRx.Rx_cmd.Data[0] == 1)
                                     {
                                         confListaCartao = "Lista de Cartões Habilitada";
                                     }
@@ -572,7 +569,7 @@ namespace Access_ID_L2_Setup_Tool
                                 }
                             }
 
-                            if ((byte)Leaf232.msgType.ACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.ACK == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
@@ -581,7 +578,7 @@ namespace Access_ID_L2_Setup_Tool
                                     FormTeste.form.ackEventHandler(confListaCartao);
                                 }
                             }
-                            if ((byte)Leaf232.msgType.NACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.NACK == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
@@ -593,25 +590,21 @@ namespace Access_ID_L2_Setup_Tool
 
                             break;
                         case (ushort)Leaf232.cmdList.EscreverCartao:
-                            if ((byte)Leaf232.msgType.REPORT == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.REPORT == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
                                     string escritaCartao = "";
 
-                                    // Card ID is built big-endian from bytes 0-3. Because + binds
-                                    // tighter than <<, each partial sum is shifted in turn, so the
-                                    // result is the same as plain byte shifts. Only Data[4] (found
-                                    // flag) decides the message shown.
-                                    int cartaoId = (((formRx.Rx_cmd.Data[0] << 8) + formRx.Rx_cmd.Data[1] << 8) + formRx.Rx_cmd.Data[2] << 8) + formRx.Rx_cmd.Data[3];
+                                    // Bytes 0-3 are the card ID. Only Data[4] (found flag) decides
+                                    // the message shown.
+                                    byte cartaoEncontrado = frameRx.Rx_cmd.Data[4];
 
-                                    byte cartaoEncotrado = formRx.Rx_cmd.Data[4];
-
-                                    if(cartaoEncotrado == 0)
+                                    if(cartaoEncontrado == 0)
                                     {
                                         escritaCartao += "Cartão Não Encontrado";
                                     }
-                                    else if (cartaoEncotrado == 1)
+                                    else if (cartaoEncontrado == 1)
                                     {
                                         escritaCartao += "Cartão Encontrado";
                                     }
@@ -620,7 +613,7 @@ namespace Access_ID_L2_Setup_Tool
                                 }
                             }
 
-                            if ((byte)Leaf232.msgType.ACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.ACK == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
@@ -629,7 +622,7 @@ namespace Access_ID_L2_Setup_Tool
                                     FormTeste.form.ackEventHandler(escritaCartao);
                                 }
                             }
-                            if ((byte)Leaf232.msgType.NACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.NACK == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
@@ -642,7 +635,7 @@ namespace Access_ID_L2_Setup_Tool
 
                         case (ushort)Leaf232.cmdList.ListaCartao:
 
-                            if ((byte)Leaf232.msgType.REPORT == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.REPORT == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
@@ -651,39 +644,39 @@ namespace Access_ID_L2_Setup_Tool
                                     // A first byte of 0x28 sets cont_leitura on the test screen.
                                     // The rest of the payload is read as 4-byte big-endian card
                                     // IDs.
-                                    if(formRx.Rx_cmd.Data[0] == 0x28)
+                                    if(frameRx.Rx_cmd.Data[0] == 0x28)
                                     {
                                         FormTeste.cont_leitura = true;
                                     }
 
                                     // The loop reads i + 3. If the payload after byte 0 is not a
                                     // multiple of 4, the last partial group throws.
-                                    for (int i = 1; i < formRx.Rx_cmd.Data.Length; i+=4)
+                                    for (int i = 1; i < frameRx.Rx_cmd.Data.Length; i+=4)
                                     {
-                                        UInt32 cartaoId = formRx.Rx_cmd.Data[i];
+                                        UInt32 cartaoId = frameRx.Rx_cmd.Data[i];
                                         cartaoId <<= 8;
-                                        cartaoId += formRx.Rx_cmd.Data[i + 1];
+                                        cartaoId += frameRx.Rx_cmd.Data[i + 1];
                                         cartaoId <<= 8;
-                                        cartaoId += formRx.Rx_cmd.Data[i + 2];
+                                        cartaoId += frameRx.Rx_cmd.Data[i + 2];
                                         cartaoId <<= 8;
-                                        cartaoId += formRx.Rx_cmd.Data[i + 3];
+                                        cartaoId += frameRx.Rx_cmd.Data[i + 3];
 
                                         atualizarLista += "\nCartão de ID: " + cartaoId + " - Cadastrado";
                                     }
 
-                                    FormTeste.form.manualReset_Set(1);
+                                    FormTeste.form.manualReset_Set(FormTeste.REPORT);
                                     FormTeste.form.reportEventHandler(atualizarLista);
                                 }
                             }
 
-                            if ((byte)Leaf232.msgType.ACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.ACK == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
 
                                     if(Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                     {
-                                        FormTeste.form.manualReset_Set(0);
+                                        FormTeste.form.manualReset_Set(FormTeste.ACK);
                                     }
                                    
                                     string atualizarLista = "Lista de Cartões Recebida Com Sucesso";
@@ -691,7 +684,7 @@ namespace Access_ID_L2_Setup_Tool
                                     FormTeste.form.ackEventHandler(atualizarLista);
                                 }
                             }
-                            if ((byte)Leaf232.msgType.NACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.NACK == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
@@ -705,16 +698,16 @@ namespace Access_ID_L2_Setup_Tool
 
                         case (ushort)Leaf232.cmdList.NumeroCartao:
 
-                            if ((byte)Leaf232.msgType.REPORT == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.REPORT == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
                                     string resposta;
 
                                     // Card count, big-endian in bytes 0-1.
-                                    UInt16 quantidadeCartoes = formRx.Rx_cmd.Data[0];
+                                    UInt16 quantidadeCartoes = frameRx.Rx_cmd.Data[0];
                                     quantidadeCartoes <<= 8;
-                                    quantidadeCartoes += formRx.Rx_cmd.Data[1];
+                                    quantidadeCartoes += frameRx.Rx_cmd.Data[1];
 
 
                                     resposta = "O Número de Cartões Na Lista Salva Na Memória Do Identificador de Motorista é " + quantidadeCartoes + " Cartões";
@@ -727,14 +720,14 @@ namespace Access_ID_L2_Setup_Tool
 
                         case (ushort)Leaf232.cmdList.Saidas:
 
-                            if ((byte)Leaf232.msgType.REPORT == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.REPORT == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
                                     string resposta;
 
-                                    byte numeroSaida = formRx.Rx_cmd.Data[0];
-                                    byte estadoSaida = formRx.Rx_cmd.Data[1];
+                                    byte numeroSaida = frameRx.Rx_cmd.Data[0];
+                                    byte estadoSaida = frameRx.Rx_cmd.Data[1];
 
                                     // Output states: 0 inactive, 1 active, 2 short circuit. Output
                                     // numbers other than 1 or 2, or states of 3 and up, show no
@@ -776,7 +769,7 @@ namespace Access_ID_L2_Setup_Tool
                                 }
                             }
 
-                            if ((byte)Leaf232.msgType.ACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.ACK == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
@@ -788,7 +781,7 @@ namespace Access_ID_L2_Setup_Tool
                                 }
                             }
 
-                            if ((byte)Leaf232.msgType.NACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.NACK == frameRx.Rx_cmd.Msg_type)
                             {
 
                                
@@ -806,14 +799,14 @@ namespace Access_ID_L2_Setup_Tool
                         case (ushort)Leaf232.cmdList.ConfigParams:
 
                             // Write Operation Response
-                            if ((byte)Leaf232.msgType.ACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.ACK == frameRx.Rx_cmd.Msg_type)
                             {
-                                // A write ACK releases manual reset event 0 directly, not through
+                                // A write ACK releases the ACK event directly, not through
                                 // manualReset_Set.
-                                FormAccessL2.manualReset[0].Set();
+                                FormAccessL2.manualReset[FormAccessL2.ACK].Set();
                             }
                             // Read Operation Response
-                            else if ((byte)Leaf232.msgType.REPORT == formRx.Rx_cmd.Msg_type)
+                            else if ((byte)Leaf232.msgType.REPORT == frameRx.Rx_cmd.Msg_type)
                             {
                                 // Parameter block layout in order: two 16-bit ignition debounces,
                                 // then for each output: mode, status, 16-bit timer, duty, 16-bit
@@ -823,50 +816,50 @@ namespace Access_ID_L2_Setup_Tool
                                 FormAccessL2.Parameters writeParametersUI = new FormAccessL2.Parameters();
                                 indice = 0;
 
-                                writeParametersUI.DebounceIgnLigada = (UInt16)(formRx.Rx_cmd.Data[indice++]);
+                                writeParametersUI.DebounceIgnLigada = frameRx.Rx_cmd.Data[indice++];
                                 writeParametersUI.DebounceIgnLigada = (UInt16)(writeParametersUI.DebounceIgnLigada << 8);
-                                writeParametersUI.DebounceIgnLigada = (UInt16)(writeParametersUI.DebounceIgnLigada + formRx.Rx_cmd.Data[indice++]);
+                                writeParametersUI.DebounceIgnLigada = (UInt16)(writeParametersUI.DebounceIgnLigada + frameRx.Rx_cmd.Data[indice++]);
 
-                                writeParametersUI.DebounceIgnDesligada = (UInt16)(formRx.Rx_cmd.Data[indice++]);
+                                writeParametersUI.DebounceIgnDesligada = frameRx.Rx_cmd.Data[indice++];
                                 writeParametersUI.DebounceIgnDesligada = (UInt16)(writeParametersUI.DebounceIgnDesligada << 8);
-                                writeParametersUI.DebounceIgnDesligada = (UInt16)(writeParametersUI.DebounceIgnDesligada + formRx.Rx_cmd.Data[indice++]);
+                                writeParametersUI.DebounceIgnDesligada = (UInt16)(writeParametersUI.DebounceIgnDesligada + frameRx.Rx_cmd.Data[indice++]);
 
-                                writeParametersUI.Saida1ModoFuncionamento = (byte)(formRx.Rx_cmd.Data[indice++]);
-                                writeParametersUI.Saida1Status  = formRx.Rx_cmd.Data[indice++];
-                                writeParametersUI.Saida1Timer = (UInt16)(formRx.Rx_cmd.Data[indice++]);
+                                writeParametersUI.Saida1ModoFuncionamento = frameRx.Rx_cmd.Data[indice++];
+                                writeParametersUI.Saida1Status  = frameRx.Rx_cmd.Data[indice++];
+                                writeParametersUI.Saida1Timer = frameRx.Rx_cmd.Data[indice++];
                                 writeParametersUI.Saida1Timer = (UInt16)(writeParametersUI.Saida1Timer << 8);
-                                writeParametersUI.Saida1Timer = (UInt16)(writeParametersUI.Saida1Timer + formRx.Rx_cmd.Data[indice++]);
+                                writeParametersUI.Saida1Timer = (UInt16)(writeParametersUI.Saida1Timer + frameRx.Rx_cmd.Data[indice++]);
                                 // The raw duty is 0-255 and is scaled to a percentage. Example:
                                 // 128 / 2.56 = 50, and 255 gives 99.6, rounded to 100.
-                                writeParametersUI.Saida1Duty = (byte)Math.Round(Convert.ToDouble(formRx.Rx_cmd.Data[indice++] / 2.56));
-                                writeParametersUI.Saida1PeriodoBloqueio = (UInt16)(formRx.Rx_cmd.Data[indice++]);
+                                writeParametersUI.Saida1Duty = (byte)Math.Round(Convert.ToDouble(frameRx.Rx_cmd.Data[indice++] / 2.56));
+                                writeParametersUI.Saida1PeriodoBloqueio = frameRx.Rx_cmd.Data[indice++];
                                 writeParametersUI.Saida1PeriodoBloqueio = (UInt16)(writeParametersUI.Saida1PeriodoBloqueio << 8);
-                                writeParametersUI.Saida1PeriodoBloqueio = (UInt16)(writeParametersUI.Saida1PeriodoBloqueio + formRx.Rx_cmd.Data[indice++]);
+                                writeParametersUI.Saida1PeriodoBloqueio = (UInt16)(writeParametersUI.Saida1PeriodoBloqueio + frameRx.Rx_cmd.Data[indice++]);
 
-                                writeParametersUI.Saida2ModoFuncionamento = (byte)(formRx.Rx_cmd.Data[indice++]);
-                                writeParametersUI.Saida2Status = formRx.Rx_cmd.Data[indice++];
-                                writeParametersUI.Saida2Timer = (UInt16)(formRx.Rx_cmd.Data[indice++]);
+                                writeParametersUI.Saida2ModoFuncionamento = frameRx.Rx_cmd.Data[indice++];
+                                writeParametersUI.Saida2Status = frameRx.Rx_cmd.Data[indice++];
+                                writeParametersUI.Saida2Timer = frameRx.Rx_cmd.Data[indice++];
                                 writeParametersUI.Saida2Timer = (UInt16)(writeParametersUI.Saida2Timer << 8);
-                                writeParametersUI.Saida2Timer = (UInt16)(writeParametersUI.Saida2Timer + formRx.Rx_cmd.Data[indice++]);
-                                writeParametersUI.Saida2Duty = (byte)Math.Round(Convert.ToDouble(formRx.Rx_cmd.Data[indice++] / 2.56));
-                                writeParametersUI.Saida2PeriodoBloqueio = (UInt16)(formRx.Rx_cmd.Data[indice++]);
+                                writeParametersUI.Saida2Timer = (UInt16)(writeParametersUI.Saida2Timer + frameRx.Rx_cmd.Data[indice++]);
+                                writeParametersUI.Saida2Duty = (byte)Math.Round(Convert.ToDouble(frameRx.Rx_cmd.Data[indice++] / 2.56));
+                                writeParametersUI.Saida2PeriodoBloqueio = frameRx.Rx_cmd.Data[indice++];
                                 writeParametersUI.Saida2PeriodoBloqueio = (UInt16)(writeParametersUI.Saida2PeriodoBloqueio << 8);
-                                writeParametersUI.Saida2PeriodoBloqueio = (UInt16)(writeParametersUI.Saida2PeriodoBloqueio + formRx.Rx_cmd.Data[indice++]);
+                                writeParametersUI.Saida2PeriodoBloqueio = (UInt16)(writeParametersUI.Saida2PeriodoBloqueio + frameRx.Rx_cmd.Data[indice++]);
                                 // Skips 3 bytes in the block that this screen does not show.
                                 indice += 3;
 
-                                writeParametersUI.TimeoutLoginPassageiro = (UInt16)(formRx.Rx_cmd.Data[indice++]);
+                                writeParametersUI.TimeoutLoginPassageiro = frameRx.Rx_cmd.Data[indice++];
                                 writeParametersUI.TimeoutLoginPassageiro = (UInt16)(writeParametersUI.TimeoutLoginPassageiro << 8);
-                                writeParametersUI.TimeoutLoginPassageiro = (UInt16)(writeParametersUI.TimeoutLoginPassageiro + formRx.Rx_cmd.Data[indice++]);
+                                writeParametersUI.TimeoutLoginPassageiro = (UInt16)(writeParametersUI.TimeoutLoginPassageiro + frameRx.Rx_cmd.Data[indice++]);
 
-                                writeParametersUI.TimeoutLogoutPassageiro = (UInt16)(formRx.Rx_cmd.Data[indice++]);
+                                writeParametersUI.TimeoutLogoutPassageiro = frameRx.Rx_cmd.Data[indice++];
                                 writeParametersUI.TimeoutLogoutPassageiro = (UInt16)(writeParametersUI.TimeoutLogoutPassageiro << 8);
-                                writeParametersUI.TimeoutLogoutPassageiro = (UInt16)(writeParametersUI.TimeoutLogoutPassageiro + formRx.Rx_cmd.Data[indice++]);
+                                writeParametersUI.TimeoutLogoutPassageiro = (UInt16)(writeParametersUI.TimeoutLogoutPassageiro + frameRx.Rx_cmd.Data[indice++]);
 
-                                writeParametersUI.ConfBuzzer = formRx.Rx_cmd.Data[indice++];
+                                writeParametersUI.ConfBuzzer = frameRx.Rx_cmd.Data[indice++];
 
 
-                                FormAccessL2.form.manualReset_Set(1);
+                                FormAccessL2.form.manualReset_Set(FormAccessL2.REPORT);
                                 FormAccessL2.form.Write_Parameters_To_UI(ref writeParametersUI);
                             }
                             break;
@@ -874,47 +867,47 @@ namespace Access_ID_L2_Setup_Tool
                         case (ushort)Leaf232.cmdList.ConfigTabEvtAct:
 
                             // Write Operation Response
-                            if ((byte)Leaf232.msgType.ACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.ACK == frameRx.Rx_cmd.Msg_type)
                             {
                                 FormAccessL2.form.manualReset_Set(0);
                             }
                             // Read Operation Response
-                            else if ((byte)Leaf232.msgType.REPORT == formRx.Rx_cmd.Msg_type)
+                            else if ((byte)Leaf232.msgType.REPORT == frameRx.Rx_cmd.Msg_type)
                             {
                                 FormAccessL2.Eventos evtActTable = new FormAccessL2.Eventos();
-                                int formTotalEvents = 0;
+                                int totalPairs = 0;
                                 // Table layout: 12 action counts, one per event 0-11. Then come as
                                 // many (event, action) byte pairs as the sum of those counts.
                                 indice = 0; // Vai pegar do primeiro Evento (IGN_LIGADA) até EVT_PASS_TIMEOUT_LOGOUT
 
                                 // Obtendo a Quantidade de Ações que cada evento possui.
-                                for (int i = 0; i < 12; i++)
+                                for (int i = 0; i < FormAccessL2.Eventos.numberOfEvents; i++)
                                 {
                                     // The sum of the counts sets how many pairs are read next. If
                                     // it is larger than the payload holds, the pair loop throws.
-                                    formTotalEvents += formRx.Rx_cmd.Data[indice++];
+                                    totalPairs += frameRx.Rx_cmd.Data[indice++];
                                 }
 
                                 // Distribuindo para as variáveis de cada evento.
-                                for (int i = 0; i < formTotalEvents; i++)
+                                for (int i = 0; i < totalPairs; i++)
                                 {
-                                    getPair(ref evtActTable, formRx.Rx_cmd.Data[indice], formRx.Rx_cmd.Data[(indice + 1)]);
+                                    getPair(ref evtActTable, frameRx.Rx_cmd.Data[indice], frameRx.Rx_cmd.Data[(indice + 1)]);
                                     indice += 2;
                                 }
 
-                                FormAccessL2.form.manualReset_Set(1);
+                                FormAccessL2.form.manualReset_Set(FormAccessL2.REPORT);
                                 FormAccessL2.form.Write_Table_To_UI(evtActTable);
                             }
                             break;
                         case (ushort)Leaf232.cmdList.Ignicao:
 
-                            if ((byte)Leaf232.msgType.REPORT == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.REPORT == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
                                     string ignicao;
 
-                                    byte estadoIgnicao = formRx.Rx_cmd.Data[0];
+                                    byte estadoIgnicao = frameRx.Rx_cmd.Data[0];
 
                                     if (estadoIgnicao == 0x00)
                                     {
@@ -935,13 +928,13 @@ namespace Access_ID_L2_Setup_Tool
                             break;
                         case (ushort)Leaf232.cmdList.ModoPassageiro:
 
-                            if ((byte)Leaf232.msgType.REPORT == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.REPORT == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
                                     string modoPassageiro;
                                     
-                                    byte ativacao = formRx.Rx_cmd.Data[0];
+                                    byte ativacao = frameRx.Rx_cmd.Data[0];
 
                                     if (ativacao == 0x01)
                                     {
@@ -955,7 +948,7 @@ namespace Access_ID_L2_Setup_Tool
                                 }
                             }
 
-                            if ((byte)Leaf232.msgType.ACK == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.ACK == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
@@ -967,22 +960,22 @@ namespace Access_ID_L2_Setup_Tool
                             }
                             break;
                         case (ushort)Leaf232.cmdList.ReqInfo:
-                            if ((byte)Leaf232.msgType.REPORT == formRx.Rx_cmd.Msg_type)
+                            if ((byte)Leaf232.msgType.REPORT == frameRx.Rx_cmd.Msg_type)
                             {
                                 if (Application.OpenForms.OfType<FormTeste>().Count() > 0)
                                 {
-                                    FormTeste.form.manualReset_Set(1);
+                                    FormTeste.form.manualReset_Set(FormTeste.REPORT);
                                 }
 
                                 // Serial number is bytes 1-3, big-endian, 24 bits. Byte 0 is not
                                 // used here.
-                                UInt32 serialNumber = formRx.Rx_cmd.Data[1];
+                                UInt32 serialNumber = frameRx.Rx_cmd.Data[1];
                                 serialNumber <<= 8;
-                                serialNumber += (UInt32)formRx.Rx_cmd.Data[2];
+                                serialNumber += frameRx.Rx_cmd.Data[2];
                                 serialNumber <<= 8;
-                                serialNumber += (UInt32)formRx.Rx_cmd.Data[3];
+                                serialNumber += frameRx.Rx_cmd.Data[3];
                              
-                                FormAccessL2.form.manualReset_Set(1);
+                                FormAccessL2.form.manualReset_Set(FormAccessL2.REPORT);
                                 if (FormAccessL2.form != null)
                                 {
                                     FormAccessL2.form.labelSetValue(FormAccessL2.form.labelSerialNumberValue, serialNumber.ToString());
