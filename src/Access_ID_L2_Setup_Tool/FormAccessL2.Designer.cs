@@ -623,7 +623,7 @@ namespace Access_ID_L2_Setup_Tool
             this.buttonEvtAct.Text = "Eventos e Ações";
             this.toolTip1.SetToolTip(this.buttonEvtAct, "Abrir Aba de Eventos e Ações");
             this.buttonEvtAct.UseVisualStyleBackColor = true;
-            this.buttonEvtAct.Click += new System.EventHandler(this.button1_Click);
+            this.buttonEvtAct.Click += new System.EventHandler(this.buttonEvtAct_Click);
             // 
             // groupBoxDebounceIgn
             // 

@@ -1017,8 +1017,8 @@ namespace Access_ID_L2_Setup_Tool
                         // second request (Cmd 0x5) follows it.
                         Leaf232.Command msgCommand = new Leaf232.Command
                         {
-                            Msg_type = 4,
-                            Cmd = 0x1001,
+                            Msg_type = (byte)Leaf232.msgType.READ,
+                            Cmd = (ushort)Leaf232.cmdList.ReqInfo,
                             Data_len = 0x00
                         };
 
@@ -1029,14 +1029,14 @@ namespace Access_ID_L2_Setup_Tool
                         FormAccessL2.manualReset[REPORT].Reset();
                         FormAccessL2.serial.Write(msgBytes, 0, msgBytes.Length);
 
-                        var resulRequestConnectReport = false;
+                        var resultRequestConnectReport = false;
 
                         // This waits up to 20 × 100 ms = 2 s. DoEvents between waits keeps the UI
                         // and pending Invoke calls running while the UI thread blocks.
                         for (int request = 0; request < 20; request++)
                         {
-                            resulRequestConnectReport = FormAccessL2.manualReset[REPORT].WaitOne(100);
-                            if (resulRequestConnectReport)
+                            resultRequestConnectReport = FormAccessL2.manualReset[REPORT].WaitOne(100);
+                            if (resultRequestConnectReport)
                                 break;
 
                             Application.DoEvents();
@@ -1046,8 +1046,8 @@ namespace Access_ID_L2_Setup_Tool
 
                         msgCommand = new Leaf232.Command
                         {
-                            Msg_type = 4,
-                            Cmd = 0x5,
+                            Msg_type = (byte)Leaf232.msgType.READ,
+                            Cmd = (ushort)Leaf232.cmdList.ReqVersFwHw,
                             Data_len = 0x00
                         };
 
@@ -1071,7 +1071,7 @@ namespace Access_ID_L2_Setup_Tool
 
                         // The device counts as connected only if both requests got a REPORT.
                         // Otherwise the port is closed again.
-                        if (resulRequestConnectReport & result)
+                        if (resultRequestConnectReport & result)
                         {
                             this.deviceConnectionUI(true);
                         }
@@ -1225,12 +1225,11 @@ namespace Access_ID_L2_Setup_Tool
             // REPORT, and the device's reply is applied by the serial parsing code.
             Leaf232.Command msgCommand = new Leaf232.Command
             {
-                Cmd = 0x3A,
-                Msg_type = 4,
+                Cmd = (ushort)Leaf232.cmdList.ConfigParams,
+                Msg_type = (byte)Leaf232.msgType.READ,
                 Data_len = 0x00
             };
 
-            Config configuration = this.Read_Config_From_UI();
             byte[] msgBytes = FormAccessL2.leaf232.Format_Message(msgCommand);
 
             FormAccessL2.manualReset[REPORT].Reset();
@@ -1248,8 +1247,8 @@ namespace Access_ID_L2_Setup_Tool
 
             msgCommand = new Leaf232.Command
             {
-                Cmd = 0x3B,
-                Msg_type = 4,
+                Cmd = (ushort)Leaf232.cmdList.ConfigTabEvtAct,
+                Msg_type = (byte)Leaf232.msgType.READ,
                 Data_len = 0x00
             };
             
@@ -1287,12 +1286,11 @@ namespace Access_ID_L2_Setup_Tool
         {
             Leaf232.Command msgCommand = new Leaf232.Command
             {
-                Cmd = 0x3A,
-                Msg_type = 8
+                Cmd = (ushort)Leaf232.cmdList.ConfigParams,
+                Msg_type = (byte)Leaf232.msgType.WRITE
             };
 
-            Config configuration = new Config();
-            configuration = this.Read_Config_From_UI();
+            Config configuration = this.Read_Config_From_UI();
 
             // The parameter frame is a fixed 26 bytes, with 16-bit values sent high byte first.
             // For example, DebounceIgnLigada = 300 (0x012C) goes out as Data[0] = 0x01 and Data[1]
@@ -1321,9 +1319,9 @@ namespace Access_ID_L2_Setup_Tool
             msgCommand.Data[17] = (byte)(configuration.parameters.Saida2PeriodoBloqueio);
             // Bytes 18 to 20 are always sent as zero to keep the timeout and buzzer fields at
             // offsets 21 to 25.
-            msgCommand.Data[18] = (byte)0;
-            msgCommand.Data[19] = (byte)0;
-            msgCommand.Data[20] = (byte)0;
+            msgCommand.Data[18] = 0;
+            msgCommand.Data[19] = 0;
+            msgCommand.Data[20] = 0;
             msgCommand.Data[21] = (byte)(configuration.parameters.TimeoutLoginPassageiro >> 8);
             msgCommand.Data[22] = (byte)(configuration.parameters.TimeoutLoginPassageiro);
             msgCommand.Data[23] = (byte)(configuration.parameters.TimeoutLogoutPassageiro >> 8);
@@ -1355,8 +1353,8 @@ namespace Access_ID_L2_Setup_Tool
             // trimmed to the real length before sending.
             msgCommand = new Leaf232.Command
             {
-                Msg_type = 8,
-                Cmd = 0x3B,
+                Msg_type = (byte)Leaf232.msgType.WRITE,
+                Cmd = (ushort)Leaf232.cmdList.ConfigTabEvtAct,
                 Data_len = 0x00,
                 Data = new byte[900]
             };
@@ -1538,7 +1536,7 @@ namespace Access_ID_L2_Setup_Tool
         /// Opening the event/action editor also enables the connect button and refreshes the port
         /// list after the modal dialog closes.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonEvtAct_Click(object sender, EventArgs e)
         {
             this.controlEnable(FormAccessL2.form.buttonSerialConnect, true);
             FormAccessL2.formEvtAcoes.ShowDialog();
