@@ -144,7 +144,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.WRITE;
             command.Cmd = (byte)Leaf232.cmdList.ReqIdentificacao;
-            command.Data_len = (byte)0;
+            command.Data_len = 0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
             {
@@ -160,7 +160,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.READ;
             command.Cmd = (byte)Leaf232.cmdList.ConfTimeoutIdent;
-            command.Data_len = (byte)0;
+            command.Data_len = 0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
             {
@@ -176,7 +176,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.READ;
             command.Cmd = (byte)Leaf232.cmdList.ConfLogout;
-            command.Data_len = (byte)0;
+            command.Data_len = 0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
             {
@@ -192,7 +192,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.READ;
             command.Cmd = (byte)Leaf232.cmdList.ConfBuzzer;
-            command.Data_len = (byte)0;
+            command.Data_len = 0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
             {
@@ -210,7 +210,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.READ;
             command.Cmd = (byte)Leaf232.cmdList.ConfCaracteresCartao;
-            command.Data_len = (byte)0;
+            command.Data_len = 0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
             {
@@ -228,7 +228,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.READ;
             command.Cmd = (byte)Leaf232.cmdList.ConfListaCartao;
-            command.Data_len = (byte)0;
+            command.Data_len = 0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
             {
@@ -248,7 +248,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.READ;
             command.Cmd = (byte)Leaf232.cmdList.EscreverCartao;
-            command.Data_len = (byte)4;
+            command.Data_len = 4;
             uint number = (uint)(ulong)formEscreverCartaoREAD.numericUpDownNumCartao.Value;
 
             command.Data = new byte[command.Data_len];
@@ -273,16 +273,16 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.READ;
             command.Cmd = (byte)Leaf232.cmdList.ListaCartao;
-            command.Data_len = (byte)0;
+            command.Data_len = 0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
             {
                 this.Invoke(new Delegate_MsgLOG(MsgLOG), new object[] { "Requisitar Lista de Cartões", "COMANDO", "TX" });
                 FormAccessL2.serial.Write(buffer, 0, buffer.Length);
-                manualReset[1].Reset();
+                manualReset[REPORT].Reset();
                 for (int i = 0; i < 200; i++)
                 {
-                    bool status1 = manualReset[1].WaitOne(100);
+                    bool status1 = manualReset[REPORT].WaitOne(100);
                     Application.DoEvents();
                     if (status1) break;
                 }
@@ -293,14 +293,14 @@ namespace Access_ID_L2_Setup_Tool
                 cont_leitura = false;
                 command.Msg_type = (byte)Leaf232.msgType.ACK;
                 command.Cmd = (byte)Leaf232.cmdList.ListaCartao;
-                command.Data_len = (byte)0;
+                command.Data_len = 0;
                 buffer = leaf232.Format_Message(command);
 
                 FormAccessL2.serial.Write(buffer, 0, buffer.Length);
-                manualReset[1].Reset();
+                manualReset[REPORT].Reset();
                 for (int i = 0; i < 200; i++)
                 {
-                    bool status2 = manualReset[1].WaitOne(100);
+                    bool status2 = manualReset[REPORT].WaitOne(100);
                     Application.DoEvents();
                     if (status2) break;
                 }
@@ -314,7 +314,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.READ;
             command.Cmd = (byte)Leaf232.cmdList.NumeroCartao;
-            command.Data_len = (byte)0;
+            command.Data_len = 0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
             {
@@ -331,7 +331,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.READ;
             command.Cmd = (byte)Leaf232.cmdList.Saidas;
-            command.Data_len = (byte)1;
+            command.Data_len = 1;
             command.Data = new byte[command.Data_len];
             command.Data[0] = 1;
 
@@ -347,7 +347,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.READ;
             command.Cmd = (byte)Leaf232.cmdList.Saidas;
-            command.Data_len = (byte)1;
+            command.Data_len = 1;
             command.Data = new byte[command.Data_len];
             command.Data[0] = 2;
 
@@ -366,7 +366,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.READ;
             command.Cmd = (byte)Leaf232.cmdList.Ignicao;
-            command.Data_len = (byte)0;
+            command.Data_len = 0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
             {
@@ -382,7 +382,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.READ;
             command.Cmd = (byte)Leaf232.cmdList.ModoPassageiro;
-            command.Data_len = (byte)0;
+            command.Data_len = 0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
             {
@@ -404,7 +404,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.WRITE;
             command.Cmd = (byte)Leaf232.cmdList.ConfTimeoutIdent;
-            command.Data_len = (byte)2;
+            command.Data_len = 2;
             ushort time = (ushort)formConfTimeoutIdent.numericUpDownTime.Value;
             command.Data = new byte[command.Data_len];
             command.Data[0] = (byte)(time >> 8);
@@ -428,7 +428,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.WRITE;
             command.Cmd = (byte)Leaf232.cmdList.ConfLogout;
-            command.Data_len = (byte)1;
+            command.Data_len = 1;
             command.Data = new byte[command.Data_len];
             if (formConfLogout.radioButtonHab.Checked)
             {
@@ -456,7 +456,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.WRITE;
             command.Cmd = (byte)Leaf232.cmdList.ConfBuzzer;
-            command.Data_len = (byte)1;
+            command.Data_len = 1;
             command.Data = new byte[command.Data_len];
             command.Data[0] = 1;
 
@@ -472,7 +472,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.WRITE;
             command.Cmd = (byte)Leaf232.cmdList.ConfBuzzer;
-            command.Data_len = (byte)1;
+            command.Data_len = 1;
             command.Data = new byte[command.Data_len];
             command.Data[0] = 0;
 
@@ -494,7 +494,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.WRITE;
             command.Cmd = (byte)Leaf232.cmdList.ConfCaracteresCartao;
-            command.Data_len = (byte)2;
+            command.Data_len = 2;
             command.Data = new byte[command.Data_len];
             command.Data[0] = (byte)formConfiguracaoCaracteres.numericUpDownMaximo.Value;
             command.Data[1] = (byte)formConfiguracaoCaracteres.numericUpDownMinimo.Value;
@@ -516,7 +516,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.WRITE;
             command.Cmd = (byte)Leaf232.cmdList.RedefinirPadraoFabrica;
-            command.Data_len = (byte)0;
+            command.Data_len = 0;
             Byte[] buffer = leaf232.Format_Message(command);
             if (FormAccessL2.serial.IsOpen == true)
             {
@@ -534,7 +534,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.WRITE;
             command.Cmd = (byte)Leaf232.cmdList.ConfListaCartao;
-            command.Data_len = (byte)1;
+            command.Data_len = 1;
             command.Data = new byte[command.Data_len];
             if (formConfListaCartao.radioButtonHab.Checked)
             {
@@ -565,7 +565,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.WRITE;
             command.Cmd = (byte)Leaf232.cmdList.EscreverCartao;
-            command.Data_len = (byte)5;
+            command.Data_len = 5;
             uint number = (uint)(ulong)formEscreverCartao.numericUpDownNumCartao.Value;
 
             command.Data = new byte[command.Data_len];
@@ -601,17 +601,17 @@ namespace Access_ID_L2_Setup_Tool
             formListaCartao.ShowDialog();
 
             bool verifica = true;
-            int a = formListaCartao.listBox1.Items.Count * 4;
-            bool x = true;
+            int bytesCartoes = formListaCartao.listBox1.Items.Count * 4;
+            bool primeiroQuadro = true;
             while (verifica)
             {
-                a = formListaCartao.listBox1.Items.Count * 4;
-                if (a > 160)
+                bytesCartoes = formListaCartao.listBox1.Items.Count * 4;
+                if (bytesCartoes > 160)
                 {
                     Leaf232.Command command = new Leaf232.Command();
                     command.Msg_type = (byte)Leaf232.msgType.WRITE;
                     command.Cmd = (byte)Leaf232.cmdList.ListaCartao;
-                    command.Data_len = (byte)((40 * 4) + 2);
+                    command.Data_len = (40 * 4) + 2;
                     command.Data = new byte[command.Data_len];
 
                     if (formListaCartao.radioButtonDelete.Checked)
@@ -620,10 +620,10 @@ namespace Access_ID_L2_Setup_Tool
                     }
                     else if (formListaCartao.radioButtonSobreescreve.Checked)
                     {
-                        if (x)
+                        if (primeiroQuadro)
                         {
                             command.Data[0] = 0x01;
-                            x = false;
+                            primeiroQuadro = false;
                         }
                         else
                         {
@@ -635,25 +635,24 @@ namespace Access_ID_L2_Setup_Tool
                     {
                         command.Data[0] = 0x02;
                     }
-                    command.Data[1] = (byte)(40);
+                    command.Data[1] = 40;
                     for (int i = 0; i < 40; i++)
                     {
-                        ulong conversao = Convert.ToUInt64(formListaCartao.listBox1.Items[i]);
-                        uint number = (uint)conversao;
+                        uint number = (uint)Convert.ToUInt64(formListaCartao.listBox1.Items[i]);
                         command.Data[i * 4 + 2] = (byte)(number >> 24);
                         command.Data[i * 4 + 3] = (byte)(number >> 16);
                         command.Data[i * 4 + 4] = (byte)(number >> 8);
                         command.Data[i * 4 + 5] = (byte)(number);
                     }
                     Byte[] buffer = leaf232.Format_Message(command);
-                    manualReset[0].Reset();
+                    manualReset[ACK].Reset();
                     if (FormAccessL2.serial.IsOpen == true && formListaCartao.verifica)
                     {
                         this.Invoke(new Delegate_MsgLOG(MsgLOG), new object[] { "Inserir Lista de Cartões", "COMANDO", "TX" });
                         FormAccessL2.serial.Write(buffer, 0, buffer.Length);
                         for (int i = 0; i < 2000; i++)
                         {
-                            bool status = manualReset[0].WaitOne(100);
+                            bool status = manualReset[ACK].WaitOne(100);
                             Application.DoEvents();
                             if (status) break;
                         }
@@ -666,7 +665,7 @@ namespace Access_ID_L2_Setup_Tool
                     Application.DoEvents();
                 }
 
-                else if (a <= 160)
+                else if (bytesCartoes <= 160)
                 {
 
                     Leaf232.Command command = new Leaf232.Command();
@@ -681,10 +680,10 @@ namespace Access_ID_L2_Setup_Tool
                     }
                     else if (formListaCartao.radioButtonSobreescreve.Checked)
                     {
-                        if (x)
+                        if (primeiroQuadro)
                         {
                             command.Data[0] = 0x01;
-                            x = false;
+                            primeiroQuadro = false;
                         }
                         else
                         {
@@ -699,22 +698,21 @@ namespace Access_ID_L2_Setup_Tool
                     command.Data[1] = (byte)(formListaCartao.listBox1.Items.Count);
                     for (int i = 0; i < formListaCartao.listBox1.Items.Count; i++)
                     {
-                        ulong conversao = Convert.ToUInt64(formListaCartao.listBox1.Items[i]);
-                        uint number = (uint)conversao;
+                        uint number = (uint)Convert.ToUInt64(formListaCartao.listBox1.Items[i]);
                         command.Data[i * 4 + 2] = (byte)(number >> 24);
                         command.Data[i * 4 + 3] = (byte)(number >> 16);
                         command.Data[i * 4 + 4] = (byte)(number >> 8);
                         command.Data[i * 4 + 5] = (byte)(number);
                     }
                     Byte[] buffer = leaf232.Format_Message(command);
-                    manualReset[0].Reset();
+                    manualReset[ACK].Reset();
                     if (FormAccessL2.serial.IsOpen == true && formListaCartao.verifica)
                     {
                         FormAccessL2.serial.Write(buffer, 0, buffer.Length);
                         this.Invoke(new Delegate_MsgLOG(MsgLOG), new object[] { "Inserir Lista de Cartões", "COMANDO", "TX" });
                         for (int i = 0; i < 2000; i++)
                         {
-                            bool status = manualReset[0].WaitOne(100);
+                            bool status = manualReset[ACK].WaitOne(100);
                             Application.DoEvents();
                             if (status) break;
                         }
@@ -738,7 +736,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.WRITE;
             command.Cmd = (byte)Leaf232.cmdList.Saidas;
-            command.Data_len = (byte)2;
+            command.Data_len = 2;
             command.Data = new byte[command.Data_len];
             command.Data[0] = 1;
             command.Data[1] = 1;
@@ -754,7 +752,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.WRITE;
             command.Cmd = (byte)Leaf232.cmdList.Saidas;
-            command.Data_len = (byte)2;
+            command.Data_len = 2;
             command.Data = new byte[command.Data_len];
             command.Data[0] = 2;
             command.Data[1] = 1;
@@ -771,7 +769,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.WRITE;
             command.Cmd = (byte)Leaf232.cmdList.Saidas;
-            command.Data_len = (byte)2;
+            command.Data_len = 2;
             command.Data = new byte[command.Data_len];
             command.Data[0] = 1;
             command.Data[1] = 0;
@@ -787,7 +785,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.WRITE;
             command.Cmd = (byte)Leaf232.cmdList.Saidas;
-            command.Data_len = (byte)2;
+            command.Data_len = 2;
             command.Data = new byte[command.Data_len];
             command.Data[0] = 2;
             command.Data[1] = 0;
@@ -810,7 +808,7 @@ namespace Access_ID_L2_Setup_Tool
             Leaf232.Command command = new Leaf232.Command();
             command.Msg_type = (byte)Leaf232.msgType.WRITE;
             command.Cmd = (byte)Leaf232.cmdList.ModoPassageiro;
-            command.Data_len = (byte)1;
+            command.Data_len = 1;
             command.Data = new byte[command.Data_len];
             if (formModoPassageiro.radioButtonPassHab.Checked)
             {
