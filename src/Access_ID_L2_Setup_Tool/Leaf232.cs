@@ -280,12 +280,12 @@ namespace Access_ID_L2_Setup_Tool
                         case (ushort)Leaf232.cmdList.CmdFirmware:
                             
                                 // Update commands only react to an ACK. The command that was
-                                // acknowledged is stored, and the update screen's wait is released
-                                // with index 0.
+                                // acknowledged is stored, and the update screen's ACK wait is
+                                // released.
                                 if((byte)Leaf232.msgType.ACK == frameRx.Rx_cmd.Msg_type)
                                 {
                                     FormUpdate.firmware.comando = frameRx.Rx_cmd.Cmd;
-                                    FormUpdate.form.manualReset_Set(0);
+                                    FormUpdate.form.manualReset_Set(FormUpdate.BootProtocol.bootACK);
                                 }
                             
                             break;

@@ -90,8 +90,9 @@ namespace FormAccessL2_Setup_Tool
 
         private void FormUpdate_Load(object sender, EventArgs e)
         {
-            // Index 0 is the ACK event and index 1 is the bootloader-present event. Both must
-            // exist before a worker starts, because the workers index the list directly.
+            // Index bootACK (0) is the ACK event and index bootMsg (1) is the bootloader-present
+            // event. Both must exist before a worker starts, because the workers index the list
+            // directly.
             manualReset.Add(new ManualResetEvent(false));
             manualReset.Add(new ManualResetEvent(false));
         }
@@ -154,14 +155,14 @@ namespace FormAccessL2_Setup_Tool
         {
             byte[] mensagem = new byte[data.Length + 4];
             ushort crc;
-            mensagem[0] = 1;                //SOF
+            mensagem[0] = BootProtocol.SOF;
             System.Array.Copy(data, 0, mensagem, 1, data.Length);
             // The CRC is taken over the whole buffer while the two CRC slots and the EOF slot
             // still hold zero, so the receiver has to check it the same way.
             crc = Access_ID_L2_Setup_Tool.Leaf232.Calc_CRC(mensagem);
             mensagem[mensagem.Length - 3] = (byte)(crc >> 8);
             mensagem[mensagem.Length - 2] = (byte)crc;
-            mensagem[mensagem.Length - 1] = 4;        //EOF
+            mensagem[mensagem.Length - 1] = BootProtocol.EOF;
 
             // Stuffing runs last so that CRC bytes which equal a control value are escaped too;
             // the frame can grow here.
@@ -191,8 +192,8 @@ namespace FormAccessL2_Setup_Tool
 
         }
         /// <summary>
-        /// Signals the workers through manualReset: index 1 when the bootloader announces itself,
-        /// index 0 on a valid ACK frame.
+        /// Signals the workers through manualReset: bootMsg when the bootloader announces itself,
+        /// bootACK on a valid ACK frame.
         /// </summary>
         private void BootProtocolHandleData(byte[] data)
         {
@@ -208,29 +209,29 @@ namespace FormAccessL2_Setup_Tool
                         // present. It also stops this chunk from being read as an ACK.
                         if ((data[j] == 0xB0) && (data[j + 1] == 0x07))
                         {
-                            manualReset[1].Set();
+                            manualReset[BootProtocol.bootMsg].Set();
                             i = 1;
                         }
                     }
-                    if ((i == 0) && (0x01 == data[0]) && (0x04 == data[data.Length - 1]))
+                    if ((i == 0) && (BootProtocol.SOF == data[0]) && (BootProtocol.EOF == data[data.Length - 1]))
                     {
                         // A frame passes if Validar_Mensagem accepts it, or if both CRC bytes are
                         // zero.
                         if (Access_ID_L2_Setup_Tool.Leaf232.Validar_Mensagem(ref data) || ((data[data.Length - 3] == 0x00) && (data[data.Length - 2] == 0x00)))
                         {
-                            if (0x0A == (data[1]))       //ACK
+                            if (BootProtocol.CMD_ACK == data[1])
                             {
                                 // The acknowledged command and, for CONT (0x01), the packet number
                                 // the device reports (big-endian, bytes 3 and 4) are stored so the
                                 // send loop can decide whether to move on.
                                 firmware.comando = data[2];
-                                if (0x01 == firmware.comando)
+                                if (BootProtocol.CMD_CONT_FW == firmware.comando)
                                 {
                                     firmware.pacote = (UInt16)(data[3] << 8 | data[4]);
                                 }
                                 // Set only after comando and pacote are written, so the waiting
                                 // worker reads the values from this ACK.
-                                manualReset[0].Set();
+                                manualReset[BootProtocol.bootACK].Set();
 
                             }
                         }
@@ -303,7 +304,6 @@ namespace FormAccessL2_Setup_Tool
             byte[] mensage;
             Int16 tmp = 0;
             int i = 0;
-            ushort pack = 0x01;
 
             // Example: 1000 bytes, tam_pack 400, packet 2 gives 1200 > 1000, so the chunk is 1000
             // - 800 = 200 bytes.
@@ -318,7 +318,7 @@ namespace FormAccessL2_Setup_Tool
                 mensage = new byte[5 + tmp];
             }
 
-            mensage[0] = (byte)pack;       //comando
+            mensage[0] = BootProtocol.CMD_CONT_FW;       //comando
             mensage[1] = (byte)(pack_atual >> 8);   //Pacote
             mensage[2] = (byte)pack_atual;
             mensage[3] = (byte)(tmp >> 8);          //tam
@@ -569,22 +569,21 @@ namespace FormAccessL2_Setup_Tool
                 BackgroundWorker backgroundWorker = sender as BackgroundWorker;
                 bool ack = false;
                 byte[] mensagem;
-                FormUpdate.BootProtocol prot = new FormUpdate.BootProtocol();
                 DialogResult continua = DialogResult.None;
 
 
                 continua = DialogResult.Yes;
-                var currresult = MessageBox.Show("Reinicie o ICON ST-I", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Reinicie o ICON ST-I", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 // Cleared before waiting, so an announcement left over from an earlier run is not
                 // counted.
-                manualReset[1].Reset();
+                manualReset[BootProtocol.bootMsg].Reset();
                 while (DialogResult.Yes == continua)
                 {
                     // Up to 100 x 100 ms, which is about 10 s per round, before the user is asked
                     // whether to keep waiting.
                     for (int i = 0; i < 100; i++)
                     {
-                        ack = manualReset[1].WaitOne(100);
+                        ack = manualReset[BootProtocol.bootMsg].WaitOne(100);
                         if (backgroundWorker.CancellationPending)
                         {
                             e.Cancel = true;
@@ -617,7 +616,7 @@ namespace FormAccessL2_Setup_Tool
                 // INIT payload: command 0x00, image length (4 bytes), packet count (2 bytes),
                 // CRC-32 (4 bytes), all big-endian.
                 byte[] msg_init = new byte[11];
-                msg_init[0] = 0x00;            //Comando INIT FW
+                msg_init[0] = BootProtocol.CMD_INIT_FW;
                 msg_init[1] = (byte)(firmware.firmware.Length >> 24);
                 msg_init[2] = (byte)(firmware.firmware.Length >> 16);
                 msg_init[3] = (byte)(firmware.firmware.Length >> 8);
@@ -631,14 +630,14 @@ namespace FormAccessL2_Setup_Tool
                 
                 // Reset before the first send, so only an ACK that arrives after this INIT is
                 // counted.
-                manualReset[0].Reset();
+                manualReset[BootProtocol.bootACK].Reset();
                 while (DialogResult.Yes == continua)
                 {
                     mensagem = Montar_mensagem(msg_init);
                     SendSerialData(mensagem);
                     for (int i = 0; i < 100; i++)
                     {
-                        ack = manualReset[0].WaitOne(100);
+                        ack = manualReset[BootProtocol.bootACK].WaitOne(100);
                         if (backgroundWorker.CancellationPending)
                         {
                             e.Cancel = true;
@@ -670,9 +669,9 @@ namespace FormAccessL2_Setup_Tool
                     Write_RichTextBox(richTextBoxLOG, String.Format("Pacote {0} de {1}\n", j + 1, firmware.n_pacotes));
                     // Reset for each packet, so the previous packet's ACK cannot release this
                     // wait.
-                    manualReset[0].Reset();
+                    manualReset[BootProtocol.bootACK].Reset();
                     continua = DialogResult.Yes;
-                    firmware.comando = 0x01;
+                    firmware.comando = BootProtocol.CMD_CONT_FW;
                     while (DialogResult.Yes == continua)
                     {
                         System.Threading.Thread.Sleep(20);
@@ -682,7 +681,7 @@ namespace FormAccessL2_Setup_Tool
                         // resend.
                         for (int i = 0; i < 10; i++)
                         {
-                            ack = manualReset[0].WaitOne(100);
+                            ack = manualReset[BootProtocol.bootACK].WaitOne(100);
                             if (backgroundWorker.CancellationPending)
                             {
                                 e.Cancel = true;
@@ -737,17 +736,17 @@ namespace FormAccessL2_Setup_Tool
                 // The update command reuses msg_init. Reset before it is sent, so the last packet's
                 // ACK is not counted for it.
                 msg_init = new byte[2];
-                msg_init[0] = 0x02;            //Comando Atualiza Execução FW
+                msg_init[0] = BootProtocol.CMD_UPDATE;
                 msg_init[1] = 0x02;
                 Write_RichTextBox(richTextBoxLOG, "Enviando comando de Atualização\n");
-                manualReset[0].Reset();
+                manualReset[BootProtocol.bootACK].Reset();
                 while (DialogResult.Yes == continua)
                 {
                     mensagem = Montar_mensagem(msg_init);
                     SendSerialData(mensagem);
                     for (int i = 0; i < 100; i++)
                     {
-                        ack = manualReset[0].WaitOne(100);
+                        ack = manualReset[BootProtocol.bootACK].WaitOne(100);
                         if (backgroundWorker.CancellationPending)
                         {
                             e.Cancel = true;
@@ -790,8 +789,8 @@ namespace FormAccessL2_Setup_Tool
 
             #region [INIT_FW]
             Access_ID_L2_Setup_Tool.Leaf232.Command init_fw = new Access_ID_L2_Setup_Tool.Leaf232.Command();
-            init_fw.Msg_type = 0x08;
-            init_fw.Cmd = 0x01;                 //INIT_FW
+            init_fw.Msg_type = (byte)Access_ID_L2_Setup_Tool.Leaf232.msgType.WRITE;
+            init_fw.Cmd = (ushort)Access_ID_L2_Setup_Tool.Leaf232.cmdList.InitUpdate;
             // Same 10 data bytes as the bootloader INIT, but without the leading command byte.
             init_fw.Data_len = 10;
             init_fw.Data = new byte[init_fw.Data_len];
@@ -806,7 +805,7 @@ namespace FormAccessL2_Setup_Tool
             init_fw.Data[8] = (byte)(firmware.CRC_FW >> 8);
             init_fw.Data[9] = (byte)(firmware.CRC_FW);
             byte[] mensagem = leaf232.Format_Message(init_fw);
-            manualReset[0].Reset();
+            manualReset[BootProtocol.bootACK].Reset();
             confirmaCmd = DialogResult.Yes;
             while (DialogResult.Yes == confirmaCmd)
             {
@@ -814,7 +813,7 @@ namespace FormAccessL2_Setup_Tool
                 // The running device gets up to 200 x 100 ms, about 20 s, to acknowledge INIT.
                 for (int i = 0; i < 200; i++)
                 {
-                    ack = manualReset[0].WaitOne(100);
+                    ack = manualReset[BootProtocol.bootACK].WaitOne(100);
                     if (backgroundWorker.CancellationPending)
                     {
                         e.Cancel = true;
@@ -845,12 +844,12 @@ namespace FormAccessL2_Setup_Tool
             for (ushort j = 0x00; j < firmware.n_pacotes; )
             {
                 Write_RichTextBox(richTextBoxLOG, String.Format("Pacote {0} de {1}\n", j + 1, firmware.n_pacotes));
-                manualReset[0].Reset();
+                manualReset[BootProtocol.bootACK].Reset();
                 confirmaCmd = DialogResult.Yes;
                 init_fw = new Access_ID_L2_Setup_Tool.Leaf232.Command();
                 #region[UPDATE_FW_CONT]
-                init_fw.Msg_type = 0x08;
-                init_fw.Cmd = 0x02;                     //UPDATE_FW_CONT
+                init_fw.Msg_type = (byte)Access_ID_L2_Setup_Tool.Leaf232.msgType.WRITE;
+                init_fw.Cmd = (ushort)Access_ID_L2_Setup_Tool.Leaf232.cmdList.ContinueUpdate;
                 while (DialogResult.Yes == confirmaCmd)
                 {
                     System.Threading.Thread.Sleep(50);
@@ -858,7 +857,7 @@ namespace FormAccessL2_Setup_Tool
                     int offset = 0;
                     if ((400 * (j + 1)) > firmware.firmware.Length)
                     {
-                        tam = (ushort)(firmware.firmware.Length - (j * 400));
+                        tam = firmware.firmware.Length - (j * 400);
                     }
                     else
                     {
@@ -886,7 +885,7 @@ namespace FormAccessL2_Setup_Tool
                     SendSerialData(mensagem);
                     for (ushort i = 0; i < 10; i++)
                     {
-                        ack = manualReset[0].WaitOne(100);
+                        ack = manualReset[BootProtocol.bootACK].WaitOne(100);
                         if (backgroundWorker.CancellationPending)
                         {
                             e.Cancel = true;
@@ -937,8 +936,8 @@ namespace FormAccessL2_Setup_Tool
 
             #region[UPDATE]
             Access_ID_L2_Setup_Tool.Leaf232.Command update_fw = new Access_ID_L2_Setup_Tool.Leaf232.Command();
-            update_fw.Msg_type = 0x08;
-            update_fw.Cmd = 0x03;
+            update_fw.Msg_type = (byte)Access_ID_L2_Setup_Tool.Leaf232.msgType.WRITE;
+            update_fw.Cmd = (ushort)Access_ID_L2_Setup_Tool.Leaf232.cmdList.CmdFirmware;
             update_fw.Data_len = 1;
             update_fw.Data = new byte[update_fw.Data_len];
             update_fw.Data[0] = 2;
@@ -946,7 +945,7 @@ namespace FormAccessL2_Setup_Tool
 
             Write_RichTextBox(richTextBoxLOG, "Enviando comando de Atualização.\n");
             // Reset before the command is sent, so the last packet's ACK is not counted for it.
-            manualReset[0].Reset();
+            manualReset[BootProtocol.bootACK].Reset();
             confirmaCmd = DialogResult.Yes;
             while (DialogResult.Yes == confirmaCmd)
             {
@@ -955,7 +954,7 @@ namespace FormAccessL2_Setup_Tool
                 serialPort.Write(mensagem, 0, mensagem.Length);
                 for (ushort i = 0; i < 100; i++)
                 {
-                    ack = manualReset[0].WaitOne(100);
+                    ack = manualReset[BootProtocol.bootACK].WaitOne(100);
                     if (backgroundWorker.CancellationPending)
                     {
                         e.Cancel = true;
